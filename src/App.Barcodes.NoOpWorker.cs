@@ -1,0 +1,13 @@
+namespace App.Barcodes
+{
+    /// <summary>
+    /// Run does nothing; calling it has no effect.
+    /// </summary>
+    public class NoOpWorker
+    {
+        public void Run()
+        {
+
+        }
+    }
+}

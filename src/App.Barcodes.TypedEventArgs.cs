@@ -1,0 +1,18 @@
+using System;
+
+namespace App.Barcodes
+{
+    /// <summary>
+    /// Event arguments carrying one ContentKey value, settable by the raiser.
+    /// </summary>
+    public class TypedEventArgs : EventArgs
+    {
+        private ContentKey urlShortenerType;
+
+        public ContentKey Type
+        {
+            get { return urlShortenerType; }
+            set { urlShortenerType = value; }
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System.Windows.Forms;
+using MessagingToolkit.Barcode;
+using App.Barcodes;
+namespace App.Barcodes
+{
+	public partial class BarcodeInputPanel:UserControl,IBarcodeInput
+	{
+		#pragma warning disable 0169,0414,0219,0649
+		public BarcodeInputPanel()
+		{
+			InitializeComponent();
+		}
+		public void ClearInputs()
+		{
+			txtLong.Text=txtLat.Text=string.Empty;
+		}
+		public string BuildBarcodeText()
+		{
+			if (comboBoxEdit1.SelectedIndex==7)
+			{
+				return string.Format("GEO:{0}",txtLat.Text);
+			}
+			else
+			{
+				// The combo's SelectedText, then latitude, then longitude: with 51.5 and -0.1 the
+				// text ends ",51.5,-0.1".
+				return string.Format("GEO:{0},{1},{2}",comboBoxEdit1.SelectedText,txtLat.Text,txtLong.Text);
+			}
+		}
+		public bool ValidateInput()
+		{
+			if (string.IsNullOrEmpty(txtLat.Text))
+			{
+				UiExtensions.ShowNoticeMessage("Please enter latitude.");
+				return 0==1;
+			}
+			// Index 1 is "Decimal Degree" in the item list, and only that option skips the
+			// longitude check.
+			if (comboBoxEdit1.SelectedIndex!=1)
+			{
+				if (string.IsNullOrEmpty(txtLong.Text))
+				{
+					UiExtensions.ShowNoticeMessage("Please enter longitude.");
+					return 0==1;
+				}
+			}
+			return 1==1;
+		}
+		public BarcodeFormat GetBarcodeFormat()
+		{
+			return BarcodeFormat.QR_CODE;
+		}
+	}
+}

@@ -1,0 +1,106 @@
+using System.Drawing;
+using DevExpress.XtraEditors;
+using MessagingToolkit.Barcode;
+
+namespace App.Barcodes {
+	public partial class BarcodeSettingsControl : DevExpress.XtraEditors.XtraUserControl, IBarcodeSettings {
+        private System.ComponentModel.IContainer components;
+
+        public BarcodeSettingsControl() {
+			InitializeComponent();
+        }
+
+		public int  MinimumSize{
+            get
+		{   
+                return ConfigValues.c9268924a3fef9b5e463e5da06d09212d(1372);
+            }
+		}
+
+		public int  MaximumSize{
+            get
+		{   
+                return ConfigValues.c9268924a3fef9b5e463e5da06d09212d(1376);
+            }
+		}
+
+        public decimal Width
+        {
+            get
+            {
+                return widthSpinEdit.Value;
+            }
+            set
+            {
+                widthSpinEdit.Value = value;
+            }
+        }
+        public decimal Height
+        {
+            get
+            {
+                return heightSpinEdit.Value;
+            }
+            set
+            {
+                heightSpinEdit.Value = value;
+            }
+        }
+
+        public System.Drawing.Color ForeColor
+        {
+            get
+            {
+                // EditValue must hold a Color, or this cast throws.
+                return (System.Drawing.Color)textColorEdit.EditValue;
+            }
+            set
+            {
+                textColorEdit.EditValue = value;
+            }
+        }
+        public System.Drawing.Color BackColor
+        {
+            get
+            {
+                return (System.Drawing.Color)backColorEdit.EditValue;
+            }
+            set
+            {
+                backColorEdit.EditValue = value;
+            }
+        }
+
+        /// <summary>
+        /// Builds a new encoder on each call from the panel's current values, so later edits do not
+        /// change encoders already returned.
+        /// </summary>
+        public MessagingToolkit.Barcode.BarcodeEncoder CreateEncoder()
+        {
+            BarcodeEncoder bc = new BarcodeEncoder();
+            bc.ForeColor = ForeColor;
+            bc.BackColor = BackColor;
+            // The decimal spin values are truncated toward zero, so 300.9 becomes 300.
+            bc.Height = (int)Height;
+            bc.Width = (int)Width;
+            // Alignment and label options come from stored settings, not from this panel.
+            bc.Alignment = (AlignmentPositions)ConfigValues.c9268924a3fef9b5e463e5da06d09212d(1380);
+            // Any nonzero stored value turns the label on.
+            bc.IncludeLabel = ConfigValues.c9268924a3fef9b5e463e5da06d09212d(1384) != 0;
+            bc.LabelPosition = (LabelPositions)ConfigValues.c9268924a3fef9b5e463e5da06d09212d(1388);
+            return bc;
+        }
+        protected override void Dispose(bool disposing)
+        {
+            // Child components are released only on explicit disposal, never from the finalizer.
+            if (disposing)
+            {
+                if (components != null)
+                    components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+		
+	}
+}

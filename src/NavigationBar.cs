@@ -1,0 +1,497 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+#endregion
+
+namespace App.Barcodes
+{
+    /// <summary>
+    /// Holds the chosen content page in SelectedPage, highlights the matching button and reports
+    /// each choice through OnPageChanged.
+    /// </summary>
+    public class NavigationBar : UserControl
+    {
+        /// <summary>
+        /// ClearActiveButtons resets only the buttons in this list, so a button left out would keep
+        /// its highlight when another one is chosen.
+        /// </summary>
+        readonly List<ImageButton> buttons;
+
+        private IContainer components;
+
+        private ImageButton textEditButton;
+        private ImageButton contactBookButton;
+        private ImageButton newsButton;
+        private ImageButton mapButton;
+        private ImageButton contactButton;
+        private ImageButton smsButton;
+        private ImageButton mailButton;
+        private ImageButton wifiButton;
+        private ImageButton bookmarkButton;
+
+        private ContentKey selectedPage;
+        /// <summary>
+        /// Setting this alone neither repaints the buttons nor raises OnPageChanged. Callers that
+        /// set it from outside should call UpdateButtonStates afterwards.
+        /// </summary>
+        public ContentKey SelectedPage
+        {
+            get { return selectedPage; }
+            set { selectedPage = value; }
+        }
+
+        private EventHandler<PageChangedEventArgs> pageChanged;
+        /// <summary>
+        /// This is a plain delegate property, not an event. Assigning it replaces any handler set
+        /// before, so a host needing several handlers must combine them itself.
+        /// </summary>
+        public EventHandler<PageChangedEventArgs> OnPageChanged
+        {
+            get { return pageChanged; }
+            set { pageChanged = value; }
+        }
+
+        public NavigationBar()
+        {
+            InitializeComponent();
+            // This runs after InitializeComponent because that method sets every DisplayedImage to
+            // null.
+            textEditButton.DisplayedImage = ImageResources.Text_Edit4;
+            contactBookButton.DisplayedImage = ImageResources.Contact_Book4;
+            newsButton.DisplayedImage = ImageResources.Care2_News4;
+            contactButton.DisplayedImage = ImageResources.Contact4;
+            smsButton.DisplayedImage = ImageResources.SMS4;
+            mapButton.DisplayedImage = ImageResources.Map_and_Location4;
+            mailButton.DisplayedImage = ImageResources.GMail4;
+            wifiButton.DisplayedImage = ImageResources.Wifi4;
+            bookmarkButton.DisplayedImage = ImageResources.Bookmark_Up4;
+
+            textEditButton.IsHovered = ConfigValues.GetInt(2468) != 0;
+
+            // The list is built after InitializeComponent, since the button fields are null until
+            // then.
+            buttons = new List<ImageButton>
+                                                {
+                                                    textEditButton,
+                                                    contactBookButton,
+                                                    newsButton,
+                                                    contactButton,
+                                                    smsButton,
+                                                    mapButton,
+                                                    mailButton,
+                                                    wifiButton,
+                                                    bookmarkButton,
+                                                };
+
+            // This is a second selection path besides the Click handlers wired in
+            // InitializeComponent. Both paths set SelectedPage before refreshing the highlight.
+            textEditButton.OnButtonClick = Text_Edit_Selected;
+            contactBookButton.OnButtonClick = Contact_Book_Selected;
+            newsButton.OnButtonClick = CNN_Selected;
+            mapButton.OnButtonClick = Map_and_Location_Selected;
+            contactButton.OnButtonClick = Contact_Selected;
+            smsButton.OnButtonClick = SMS_Selected;
+            mailButton.OnButtonClick = mailIcon_Selected;
+            wifiButton.OnButtonClick = wifiIcon_Selected;
+            bookmarkButton.OnButtonClick = bookmark_Selected;
+        }
+
+        public void ClearActiveButtons()
+        {
+            buttons.ForEach(x => x.IsHovered = ConfigValues.GetInt(2428) != 0);
+        }
+
+        private void RaisePageChanged()
+        {
+            // With no handler assigned, a selection only changes the highlight.
+            if (OnPageChanged != null)
+            {
+                OnPageChanged(this, new PageChangedEventArgs
+                {
+                    Page = SelectedPage,
+                });
+            }
+        }
+
+        private void SelectButton(ImageButton button)
+        {
+            // Clearing first means the given button is the only one whose state is set afresh.
+            ClearActiveButtons();
+            button.IsHovered = ConfigValues.GetInt(2108) != 0;
+            RaisePageChanged();
+        }
+
+        private void Text_Edit_OnButtonClick(object sender, EventArgs e)
+        {
+            // SelectedPage must be set first because UpdateButtonStates switches on it and
+            // RaisePageChanged sends it.
+            SelectedPage = ContentKey.Text_Edit;
+            UpdateButtonStates();
+            RaisePageChanged();
+        }
+
+        private void Contact_Book_OnButtonClick(object sender, EventArgs e)
+        {
+            SelectedPage = ContentKey.Contact_Book;
+            UpdateButtonStates();
+            RaisePageChanged();
+        }
+
+
+        private void CNN_OnButtonClick(object sender, EventArgs e)
+        {
+            SelectedPage = ContentKey.CNN_Health;
+            UpdateButtonStates();
+            RaisePageChanged();
+
+        }
+
+        private void Map_and_Location_OnButtonClick(object sender, EventArgs e)
+        {
+            SelectedPage = ContentKey.Map_and_Location;
+            UpdateButtonStates();
+            RaisePageChanged();
+        }
+
+        private void Contact_OnButtonClick(object sender, EventArgs e)
+        {
+            SelectedPage = ContentKey.Contact;
+            UpdateButtonStates();
+            RaisePageChanged();
+        }
+
+        private void SMS_OnButtonClick(object sender, EventArgs e)
+        {
+            SelectedPage = ContentKey.SMS;
+            UpdateButtonStates();
+            RaisePageChanged();
+        }
+
+        private void mailIcon_OnButtonClick(object sender, EventArgs e)
+        {
+
+            SelectedPage = ContentKey.GMail;
+
+            UpdateButtonStates();
+            RaisePageChanged();
+        }
+
+        private void wifiIcon_OnButtonClick(object sender, EventArgs e)
+        {
+            SelectedPage = ContentKey.Wifi;
+
+            UpdateButtonStates();
+            RaisePageChanged();
+        }
+
+
+        private void bookmark_OnButtonClick(object sender, EventArgs e)
+        {
+            SelectedPage = ContentKey.Bookmark_Up;
+
+            UpdateButtonStates();
+            RaisePageChanged();
+        }
+
+        /// <summary>
+        /// This restores the text button's state but leaves SelectedPage unchanged and raises
+        /// nothing, so the host is not told to switch pages.
+        /// </summary>
+        public void ResetSelection()
+        {
+            ClearActiveButtons();
+
+            textEditButton.IsHovered = ConfigValues.GetInt(2104) != 0;
+        }
+
+        public void UpdateButtonStates()
+        {
+            ClearActiveButtons();
+
+            // A value with no case here leaves every button in the cleared state.
+            switch (SelectedPage)
+            {
+                case ContentKey.Bookmark_Up:
+
+                    bookmarkButton.IsHovered = ConfigValues.GetInt(2152) != 0;
+                    break;
+
+                case ContentKey.Contact_Book:
+                    contactBookButton.IsHovered = ConfigValues.GetInt(2156) != 0;
+                    break;
+
+                case ContentKey.GMail:
+                    mailButton.IsHovered = ConfigValues.GetInt(2160) != 0;
+                    break;
+
+                case ContentKey.CNN_Health:
+                    newsButton.IsHovered = ConfigValues.GetInt(2164) != 0;
+                    break;
+
+                case ContentKey.Map_and_Location:
+                    mapButton.IsHovered = ConfigValues.GetInt(2168) != 0;
+                    break;
+
+                case ContentKey.Contact:
+                    contactButton.IsHovered = ConfigValues.GetInt(2172) != 0;
+                    break;
+
+                case ContentKey.SMS:
+                    smsButton.IsHovered = ConfigValues.GetInt(2176) != 0;
+                    break;
+
+                case ContentKey.Text_Edit:
+
+                    textEditButton.IsHovered = ConfigValues.GetInt(2180) != 0;
+                    break;
+
+                case ContentKey.Wifi:
+                    wifiButton.IsHovered = ConfigValues.GetInt(2184) != 0;
+                    break;
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+
+
+        /// <summary>
+        /// The constructor overwrites part of what is set here after this returns: DisplayedImage,
+        /// the text button's IsHovered and every OnButtonClick.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            bookmarkButton = new ImageButton();
+            wifiButton = new ImageButton();
+            mailButton = new ImageButton();
+            smsButton = new ImageButton();
+            contactButton = new ImageButton();
+            mapButton = new ImageButton();
+            newsButton = new ImageButton();
+            contactBookButton = new ImageButton();
+            textEditButton = new ImageButton();
+            SuspendLayout();
+            // 
+            // bookmarkButton
+            // 
+            bookmarkButton.BackColor = System.Drawing.Color.White;
+            bookmarkButton.DisplayedImage = null;
+            bookmarkButton.HoverImage = ImageResources.Bookmark_Up3;
+            bookmarkButton.IsHovered = ConfigValues.GetInt(2188) != 0;
+            bookmarkButton.Location = new System.Drawing.Point(ConfigValues.GetInt(2192), ConfigValues.GetInt(2196));
+            bookmarkButton.Name = StringResources.ReadString(2317);
+            bookmarkButton.NormalImage = ImageResources.Bookmark_Up4;
+            bookmarkButton.OnButtonClick = null;
+            bookmarkButton.Size = new System.Drawing.Size(ConfigValues.GetInt(2200), ConfigValues.GetInt(2204));
+            bookmarkButton.TabIndex = ConfigValues.GetInt(2208);
+            bookmarkButton.ToolTip = StringResources.ReadString(2330);
+            bookmarkButton.Click += bookmark_OnButtonClick;
+            // 
+            // wifiButton
+            // 
+            wifiButton.BackColor = System.Drawing.Color.White;
+            wifiButton.DisplayedImage = null;
+            wifiButton.HoverImage = ImageResources.Wifi3;
+            wifiButton.IsHovered = ConfigValues.GetInt(2212) != 0;
+            wifiButton.Location = new System.Drawing.Point(ConfigValues.GetInt(2216), ConfigValues.GetInt(2220));
+            wifiButton.Name = StringResources.ReadString(2337);
+            wifiButton.NormalImage = ImageResources.Wifi4;
+            wifiButton.OnButtonClick = null;
+            wifiButton.Size = new System.Drawing.Size(ConfigValues.GetInt(2224), ConfigValues.GetInt(2228));
+            wifiButton.TabIndex = ConfigValues.GetInt(2232);
+            wifiButton.ToolTip = StringResources.ReadString(2352);
+            wifiButton.Click += wifiIcon_OnButtonClick;
+            // 
+            // mailButton
+            // 
+            mailButton.BackColor = System.Drawing.Color.White;
+            mailButton.DisplayedImage = null;
+            mailButton.HoverImage = ImageResources.GMail3;
+            mailButton.IsHovered = ConfigValues.GetInt(2236) != 0;
+            mailButton.Location = new System.Drawing.Point(ConfigValues.GetInt(2240), ConfigValues.GetInt(2244));
+            mailButton.Name = StringResources.ReadString(2361);
+            mailButton.NormalImage = ImageResources.GMail4;
+            mailButton.OnButtonClick = null;
+            mailButton.Size = new System.Drawing.Size(ConfigValues.GetInt(2248), ConfigValues.GetInt(2252));
+            mailButton.TabIndex = ConfigValues.GetInt(2256);
+            mailButton.ToolTip = StringResources.ReadString(2378);
+            mailButton.Click += mailIcon_OnButtonClick;
+            // 
+            // smsButton
+            // 
+            smsButton.BackColor = System.Drawing.Color.White;
+            smsButton.DisplayedImage = null;
+            smsButton.HoverImage = ImageResources.SMS3;
+            smsButton.IsHovered = ConfigValues.GetInt(2260) != 0;
+            smsButton.Location = new System.Drawing.Point(ConfigValues.GetInt(2264), ConfigValues.GetInt(2268));
+            smsButton.Name = StringResources.ReadString(2389);
+            smsButton.NormalImage = ImageResources.SMS4;
+            smsButton.OnButtonClick = null;
+            smsButton.Size = new System.Drawing.Size(ConfigValues.GetInt(2272), ConfigValues.GetInt(2276));
+            smsButton.TabIndex = ConfigValues.GetInt(2280);
+            smsButton.ToolTip = StringResources.ReadString(2402);
+            smsButton.Click += SMS_OnButtonClick;
+            // 
+            // textEditButton
+            // 
+            textEditButton.BackColor = System.Drawing.Color.White;
+            textEditButton.DisplayedImage = null;
+            textEditButton.HoverImage = ImageResources.Text_Edit4;
+            textEditButton.IsHovered = ConfigValues.GetInt(2380) != 0;
+            textEditButton.Location = new System.Drawing.Point(ConfigValues.GetInt(2384), ConfigValues.GetInt(2388));
+            textEditButton.Name = StringResources.ReadString(2541);
+            textEditButton.NormalImage = ImageResources.Text_Edit5;
+            textEditButton.OnButtonClick = null;
+            textEditButton.Size = new System.Drawing.Size(ConfigValues.GetInt(2392), ConfigValues.GetInt(2396));
+            textEditButton.TabIndex = ConfigValues.GetInt(2400);
+            textEditButton.ToolTip = StringResources.ReadString(2556);
+            textEditButton.Click += Text_Edit_OnButtonClick;
+            // 
+            // mapButton
+            // 
+            mapButton.BackColor = System.Drawing.Color.White;
+            mapButton.DisplayedImage = null;
+            mapButton.HoverImage = ImageResources.Map_and_Location3;
+            mapButton.IsHovered = ConfigValues.GetInt(2308) != 0;
+            mapButton.Location = new System.Drawing.Point(ConfigValues.GetInt(2312), ConfigValues.GetInt(2316));
+            mapButton.Name = StringResources.ReadString(2437);
+            mapButton.NormalImage = ImageResources.Map_and_Location4;
+            mapButton.OnButtonClick = null;
+            mapButton.Size = new System.Drawing.Size(ConfigValues.GetInt(2320), ConfigValues.GetInt(2324));
+            mapButton.TabIndex = ConfigValues.GetInt(2328);
+            mapButton.ToolTip = StringResources.ReadString(2460);
+            mapButton.Click += Map_and_Location_OnButtonClick;
+            // 
+            // newsButton
+            // 
+            newsButton.BackColor = System.Drawing.Color.White;
+            newsButton.DisplayedImage = null;
+            newsButton.HoverImage = ImageResources.Care2_News3;
+            newsButton.IsHovered = ConfigValues.GetInt(2332) != 0;
+            newsButton.Location = new System.Drawing.Point(ConfigValues.GetInt(2336), ConfigValues.GetInt(2340));
+            newsButton.Name = StringResources.ReadString(2477);
+            newsButton.NormalImage = ImageResources.Care2_News4;
+            newsButton.OnButtonClick = null;
+            newsButton.Size = new System.Drawing.Size(ConfigValues.GetInt(2344), ConfigValues.GetInt(2348));
+            newsButton.TabIndex = ConfigValues.GetInt(2352);
+            newsButton.ToolTip = StringResources.ReadString(2494);
+            newsButton.Click += CNN_OnButtonClick;
+            // 
+            // contactButton
+            // 
+            contactButton.BackColor = System.Drawing.Color.White;
+            contactButton.DisplayedImage = null;
+            contactButton.HoverImage = ImageResources.Contact3;
+            contactButton.IsHovered = ConfigValues.GetInt(2284) != 0;
+            contactButton.Location = new System.Drawing.Point(ConfigValues.GetInt(2288), ConfigValues.GetInt(2292));
+            contactButton.Name = StringResources.ReadString(2409);
+            contactButton.NormalImage = ImageResources.Contact4;
+            contactButton.OnButtonClick = null;
+            contactButton.Size = new System.Drawing.Size(ConfigValues.GetInt(2296), ConfigValues.GetInt(2300));
+            contactButton.TabIndex = ConfigValues.GetInt(2304);
+            contactButton.ToolTip = StringResources.ReadString(2426);
+            contactButton.Click += Contact_OnButtonClick;
+            // 
+            // contactBookButton
+            // 
+            contactBookButton.BackColor = System.Drawing.Color.White;
+            contactBookButton.DisplayedImage = null;
+            contactBookButton.HoverImage = ImageResources.Contact_Book3;
+            contactBookButton.IsHovered = ConfigValues.GetInt(2356) != 0;
+            contactBookButton.Location = new System.Drawing.Point(ConfigValues.GetInt(2360), ConfigValues.GetInt(2364));
+            contactBookButton.Name = StringResources.ReadString(2505);
+            contactBookButton.NormalImage = ImageResources.Contact_Book4;
+            contactBookButton.OnButtonClick = null;
+            contactBookButton.Size = new System.Drawing.Size(ConfigValues.GetInt(2368), ConfigValues.GetInt(2372));
+            contactBookButton.TabIndex = ConfigValues.GetInt(2376);
+            contactBookButton.ToolTip = StringResources.ReadString(2526);
+            contactBookButton.Click += Contact_Book_OnButtonClick;
+            // 
+            // NavigationBar
+            // 
+            AutoScaleDimensions = new System.Drawing.SizeF(ConfigValues.GetFloat(2404), ConfigValues.GetFloat(2408));
+            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            BackColor = System.Drawing.Color.White;
+            Controls.Add(bookmarkButton);
+            Controls.Add(wifiButton);
+            Controls.Add(mailButton);
+            Controls.Add(smsButton);
+            Controls.Add(contactButton);
+            Controls.Add(mapButton);
+            Controls.Add(newsButton);
+            Controls.Add(contactBookButton);
+            Controls.Add(textEditButton);
+            Name = StringResources.ReadString(2565);
+            Size = new System.Drawing.Size(ConfigValues.GetInt(2416), ConfigValues.GetInt(2420));
+            ResumeLayout(ConfigValues.GetInt(2424) != 0);
+        }
+
+        private void Text_Edit_Selected(object sender, EventArgs e)
+        {
+            // This is set before SelectButton, whose RaisePageChanged reports SelectedPage.
+            SelectedPage = ContentKey.Text_Edit;
+            SelectButton(textEditButton);
+        }
+
+        private void Contact_Book_Selected(object sender, EventArgs e)
+        {
+            SelectedPage = ContentKey.Contact_Book;
+            SelectButton(contactBookButton);
+        }
+
+        private void CNN_Selected(object sender, EventArgs e)
+        {
+            SelectedPage = ContentKey.CNN_Health;
+            SelectButton(newsButton);
+        }
+
+        private void Map_and_Location_Selected(object sender, EventArgs e)
+        {
+            SelectedPage = ContentKey.Map_and_Location;
+            SelectButton(mapButton);
+        }
+
+        private void Contact_Selected(object sender, EventArgs e)
+        {
+            SelectedPage = ContentKey.Contact;
+            SelectButton(contactButton);
+        }
+
+        private void SMS_Selected(object sender, EventArgs e)
+        {
+            SelectedPage = ContentKey.SMS;
+            SelectButton(smsButton);
+        }
+
+        private void mailIcon_Selected(object sender, EventArgs e)
+        {
+            SelectedPage = ContentKey.GMail;
+            SelectButton(mailButton);
+        }
+
+        private void wifiIcon_Selected(object sender, EventArgs e)
+        {
+            SelectedPage = ContentKey.Wifi;
+            SelectButton(wifiButton);
+        }
+
+        private void bookmark_Selected(object sender, EventArgs e)
+        {
+            SelectedPage = ContentKey.Bookmark_Up;
+            SelectButton(bookmarkButton);
+        }
+    }
+}

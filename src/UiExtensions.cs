@@ -1,0 +1,104 @@
+using MessagingToolkit.Barcode.QRCode.Decoder;
+using System;
+using System.Windows.Forms;
+namespace App.Barcodes
+{
+    public static class UiExtensions
+    {
+        /// <summary>
+        /// Builds a new input page for the content type on every call, so the caller owns the
+        /// control and must dispose of it. Any key not listed returns null, so callers must check
+        /// the result before adding it to a form.
+        /// </summary>
+        public static Control CreateControl(this ContentKey kind)
+        {
+            Control control = null;
+            ContentKey key = kind;
+            switch (key)
+            {
+                case ContentKey.BarcodeInput:
+                    control = new BarcodeInputControl();
+                    break;
+                case ContentKey.BarcodeForm:
+                    control = new BarcodeFormPanel();
+                    break;
+                case ContentKey.BarcodeEntry:
+                    control = new BarcodeEntryPanel();
+                    break;
+                case ContentKey.BarcodeInput2:
+                    control = new BarcodeInputControl2();
+                    break;
+                case ContentKey.SingleEntry:
+                    control = new SingleEntryControl();
+                    break;
+                case ContentKey.DualEntry:
+                    control = new DualEntryControl();
+                    break;
+                case ContentKey.MemoEntry:
+                    control = new MemoEntryControl();
+                    break;
+                case ContentKey.ShareLink:
+                    control = new ShareLinkPanel();
+                    break;
+                case ContentKey.BarcodeInputPanel:
+                    control = new BarcodeInputPanel();
+                    break;
+                case ContentKey.MemoEntry2:
+                    control = new MemoEntryControl();
+                    break;
+                case ContentKey.BarcodeFormat:
+                    control = new BarcodeFormatPanel();
+                    break;
+                case ContentKey.BarcodeText:
+                    control = new BarcodeTextPanel();
+                    break;
+                case ContentKey.MemoInput:
+                    control = new MemoInputPanel();
+                    break;
+            }
+            return control;
+        }
+
+        /// <summary>
+        /// Turns the chosen error-correction letter into the barcode setting. Matching is an exact,
+        /// case-sensitive string comparison against resource text. A null value or any unmatched
+        /// text throws NotSupportedException instead of falling back to a default level.
+        /// </summary>
+        public static ErrorCorrectionLevel ToErrorCorrectionLevel(this string value)
+        {
+            string level = value;
+            if (level != null)
+            {
+                if (level == StringResources.ReadString(2623))
+                {
+                    return ErrorCorrectionLevel.L;
+                }
+                if (level == StringResources.ReadString(2669))
+                {
+                    return ErrorCorrectionLevel.H;
+                }
+                if (level == StringResources.ReadString(2663))
+                {
+                    return ErrorCorrectionLevel.M;
+                }
+                if (level == StringResources.ReadString(2666))
+                {
+                    return ErrorCorrectionLevel.Q;
+                }
+            }
+            throw new NotSupportedException(StringResources.ReadString(5442));
+        }
+
+        public static void ShowNoticeMessage(this string message)
+        {
+            // The caption, buttons and icon come from resources and configuration values rather
+            // than literals, so both messages share the same caption.
+            DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(message, StringResources.ReadString(5547), (MessageBoxButtons)ConfigValues.ReadInt32(3480), (MessageBoxIcon)ConfigValues.ReadInt32(3484));
+        }
+
+        public static void ShowConfirmMessage(this string message)
+        {
+            DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(message, StringResources.ReadString(5547), (MessageBoxButtons)ConfigValues.ReadInt32(3488), (MessageBoxIcon)ConfigValues.ReadInt32(3492));
+        }
+    }
+}
