@@ -72,7 +72,7 @@ namespace App.Barcodes
         /// Clears the text and moves the selection back to a configured index; the list itself is
         /// kept.
         /// </summary>
-        public void ResetInput()
+        public void ClearInputs()
         {
             dataMemoEdit.Text = string.Empty;
             formatComboBox.SelectedIndex = ConfigValues.GetInt(6832);
@@ -101,7 +101,7 @@ namespace App.Barcodes
         /// Needs a selected item that is one of the dictionary keys; with nothing selected the null
         /// key makes the lookup throw.
         /// </summary>
-        public BarcodeFormat GetSelectedFormat()
+        public BarcodeFormat GetBarcodeFormat()
         {
             return formats[(string)formatComboBox.SelectedItem];
         }

@@ -41,7 +41,7 @@ namespace App.Barcodes
             // The chained assignment sets all eleven editors to the empty string in one statement.
             firstNameTextEdit.Text = lastNameTextEdit.Text = mobileTextEdit.Text = emailTextEdit.Text = websiteTextEdit.Text = addressTextEdit.Text = titleTextEdit.Text = revisionTextEdit.Text = notesTextEdit.Text = birthdayTextEdit.Text = organizationTextEdit.Text = string.Empty;
         }
-        public string BuildOutput()
+        public string GetText()
         {
             string result = StringResources.ReadString(12686);
             // Every field is appended even when empty, so a blank field still yields its prefix
@@ -58,7 +58,7 @@ namespace App.Barcodes
             result = text + StringResources.ReadString(12752) + organizationTextEdit.Text + StringResources.ReadString(12761) + titleTextEdit.Text + StringResources.ReadString(12761) + birthdayTextEdit.Text + StringResources.ReadString(12761) + notesTextEdit.Text + StringResources.ReadString(12761) + revisionTextEdit.Text + StringResources.ReadString(12709);
             return result;
         }
-        public bool ValidateInputs()
+        public bool IsInputValid()
         {
             // The outcome comes from configured values rather than literals, and each failing
             // branch overwrites it.

@@ -14,9 +14,9 @@ namespace App.Barcodes
 		{
 			txtLong.Text=txtLat.Text=string.Empty;
 		}
-		public string BuildBarcodeText()
+		public string GetText()
 		{
-			if (comboBoxEdit1.SelectedIndex==7)
+			if (comboBoxEdit1.SelectedIndex==1)
 			{
 				return string.Format("GEO:{0}",txtLat.Text);
 			}
@@ -27,7 +27,7 @@ namespace App.Barcodes
 				return string.Format("GEO:{0},{1},{2}",comboBoxEdit1.SelectedText,txtLat.Text,txtLong.Text);
 			}
 		}
-		public bool ValidateInput()
+		public bool IsInputValid()
 		{
 			if (string.IsNullOrEmpty(txtLat.Text))
 			{

@@ -1,4 +1,3 @@
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 namespace App.Barcodes {
     partial class BarcodeSettingsControl {

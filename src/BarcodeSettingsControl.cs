@@ -13,14 +13,14 @@ namespace App.Barcodes {
 		public int  MinimumSize{
             get
 		{   
-                return ConfigValues.c9268924a3fef9b5e463e5da06d09212d(1372);
+                return ConfigValues.GetInt(1372);
             }
 		}
 
 		public int  MaximumSize{
             get
 		{   
-                return ConfigValues.c9268924a3fef9b5e463e5da06d09212d(1376);
+                return ConfigValues.GetInt(1376);
             }
 		}
 
@@ -84,10 +84,10 @@ namespace App.Barcodes {
             bc.Height = (int)Height;
             bc.Width = (int)Width;
             // Alignment and label options come from stored settings, not from this panel.
-            bc.Alignment = (AlignmentPositions)ConfigValues.c9268924a3fef9b5e463e5da06d09212d(1380);
+            bc.Alignment = (AlignmentPositions)ConfigValues.GetInt(1380);
             // Any nonzero stored value turns the label on.
-            bc.IncludeLabel = ConfigValues.c9268924a3fef9b5e463e5da06d09212d(1384) != 0;
-            bc.LabelPosition = (LabelPositions)ConfigValues.c9268924a3fef9b5e463e5da06d09212d(1388);
+            bc.IncludeLabel = ConfigValues.GetInt(1384) != 0;
+            bc.LabelPosition = (LabelPositions)ConfigValues.GetInt(1388);
             return bc;
         }
         protected override void Dispose(bool disposing)

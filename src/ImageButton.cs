@@ -121,25 +121,25 @@ namespace App.Barcodes
             ((ISupportInitialize)this.pictureButton).BeginInit();
             base.SuspendLayout();
             this.pictureButton.BackColor = Color.White;
-            this.pictureButton.Location = new Point(ConfigValues.ReadInt32(2048), ConfigValues.ReadInt32(2052));
+            this.pictureButton.Location = new Point(ConfigValues.GetInt(2048), ConfigValues.GetInt(2052));
             this.pictureButton.Name = "panelButton";
-            this.pictureButton.Size = new Size(ConfigValues.ReadInt32(2056), ConfigValues.ReadInt32(2060));
-            this.pictureButton.TabIndex = ConfigValues.ReadInt32(2064);
-            this.pictureButton.TabStop = ConfigValues.ReadInt32(2068) != 0;
+            this.pictureButton.Size = new Size(ConfigValues.GetInt(2056), ConfigValues.GetInt(2060));
+            this.pictureButton.TabIndex = ConfigValues.GetInt(2064);
+            this.pictureButton.TabStop = ConfigValues.GetInt(2068) != 0;
             this.toolTipController.SetToolTip(this.pictureButton, "Add an Image");
             this.pictureButton.Click += new EventHandler(this.panelButton_Click);
             this.pictureButton.MouseEnter += new EventHandler(this.panelButton_MouseHover);
             this.pictureButton.MouseLeave += new EventHandler(this.panelButton_MouseLeave);
-            this.toolTipController.RoundRadius = ConfigValues.ReadInt32(2072);
-            this.toolTipController.ToolTipType = (ToolTipType)ConfigValues.ReadInt32(2076);
-            base.AutoScaleDimensions = new SizeF(ConfigValues.ReadSingle(2080), ConfigValues.ReadSingle(2084));
-            base.AutoScaleMode = (AutoScaleMode)ConfigValues.ReadInt32(2088);
+            this.toolTipController.RoundRadius = ConfigValues.GetInt(2072);
+            this.toolTipController.ToolTipType = (ToolTipType)ConfigValues.GetInt(2076);
+            base.AutoScaleDimensions = new SizeF(ConfigValues.GetFloat(2080), ConfigValues.GetFloat(2084));
+            base.AutoScaleMode = (AutoScaleMode)ConfigValues.GetInt(2088);
             BackColor = System.Drawing.Color.White;
             base.Controls.Add(this.pictureButton);
             base.Name = "UserControl1";
-            base.Size = new Size(ConfigValues.ReadInt32(2092), ConfigValues.ReadInt32(2096));
+            base.Size = new Size(ConfigValues.GetInt(2092), ConfigValues.GetInt(2096));
             ((ISupportInitialize)this.pictureButton).EndInit();
-            base.ResumeLayout(ConfigValues.ReadInt32(2100) != 0);
+            base.ResumeLayout(ConfigValues.GetInt(2100) != 0);
         }
     }
 }

@@ -497,7 +497,7 @@ namespace App.Barcodes {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to JPG Files (*.jpg)??PNG Files (*.png)??Bitmap Files (*.bmp)??Graphics Interchange Format (*.gif)??Tagged Image File Format (*.tiff)?.
+        ///   Looks up a localized string similar to PNG Files (*.png)|*.png|JPG Files (*.jpg)|*.jpg|Bitmap Files (*.bmp)|*.bmp|Graphics Interchange Format (*.gif)|*.gif|Tagged Image File Format (*.tiff)|*.tiff.
         /// </summary>
         internal static string ImagesFilter {
             get {

@@ -313,12 +313,12 @@ namespace App.Barcodes
             }
             else if (qq == (ContentKey)ConfigValues.GetInt(4148))
             {
-                optionsPanel.Controls.Add(new BarcodeSettingsControl2());
+                optionsPanel.Controls.Add(new BarcodeSettingsControl());
                 return;
             }
             else if (qq == (ContentKey)ConfigValues.GetInt(4152))
             {
-                optionsPanel.Controls.Add(new BarcodeOptionsPanel());
+                optionsPanel.Controls.Add(new BarcodeSettingsPanel());
                 return;
             }
             optionsPanel.Controls.Add(new BarcodeSettingsPanel());

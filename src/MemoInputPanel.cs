@@ -21,7 +21,7 @@ namespace App.Barcodes
             InitializeComponent();
         }
 
-        public void ResetInput()
+        public void ClearInputs()
         {
             this.dataMemoEdit.Text = string.Empty;
         }
@@ -45,7 +45,7 @@ namespace App.Barcodes
             return ConfigValues.GetInt(7088) != 0;
         }
 
-        public BarcodeFormat GetSelectedFormat()
+        public BarcodeFormat GetBarcodeFormat()
         {
             return (BarcodeFormat)ConfigValues.GetInt(7092);
         }

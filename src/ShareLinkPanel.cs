@@ -77,7 +77,7 @@ namespace App.Barcodes
         }
 
 
-        public void Reset()
+        public void ClearInputs()
         {
             this.BannerText.Text = string.Empty;
             // Reset turns shortening on, whatever it was before.
@@ -86,7 +86,7 @@ namespace App.Barcodes
         }
 
 
-        public string GetShareText()
+        public string GetText()
         {
             string a = "";
             switch (this.selectedMode)
@@ -125,11 +125,7 @@ namespace App.Barcodes
         }
 
 
-        /// <summary>
-        /// This hides Control.Validate with "new", so a caller holding the panel as a Control or
-        /// UserControl runs the base method, not this check.
-        /// </summary>
-        public new bool Validate()
+        public bool IsInputValid()
         {
             // Only an empty box fails; a box holding only spaces passes.
             if (string.IsNullOrEmpty(this.BannerText.Text))
@@ -143,7 +139,7 @@ namespace App.Barcodes
 
         public BarcodeFormat GetBarcodeFormat()
         {
-            return BarcodeFormat.QRCode;
+            return BarcodeFormat.QR_CODE;
         }
 
 

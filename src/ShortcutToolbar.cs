@@ -26,12 +26,12 @@ namespace App.Barcodes
             // it must run after InitializeComponent.
             this._buttons.ForEach(button => button.IsHovered = false);
             this._btnInfo.OnButtonClick += delegate { this.RaiseItemSelected(MenuAction.About); };
-            this._btnCopy.OnButtonClick += delegate { this.RaiseItemSelected(MenuAction.Copy); };
-            this._btnOpen.OnButtonClick += delegate { this.RaiseItemSelected(MenuAction.Open); };
-            this._btnSave.OnButtonClick += delegate { this.RaiseItemSelected(MenuAction.Save); };
-            this._btnTwitter.OnButtonClick += delegate { this.RaiseItemSelected(MenuAction.Twitter); };
+            this._btnCopy.OnButtonClick += delegate { this.RaiseItemSelected(MenuAction.CopyImage); };
+            this._btnOpen.OnButtonClick += delegate { this.RaiseItemSelected(MenuAction.OpenImage); };
+            this._btnSave.OnButtonClick += delegate { this.RaiseItemSelected(MenuAction.SaveImage); };
+            this._btnTwitter.OnButtonClick += delegate { this.RaiseItemSelected(MenuAction.ShareImage); };
             this._btnHelp.OnButtonClick += delegate { this.RaiseItemSelected(MenuAction.Help); };
-            this._btnAdmin.OnButtonClick += delegate { this.RaiseItemSelected(MenuAction.Admin); };
+            this._btnAdmin.OnButtonClick += delegate { this.RaiseItemSelected(MenuAction.Register2); };
             // Set last so it overrides the designer's default; ShowAccessButton and
             // HideAccessButton can change it later.
             this._btnAdmin.Visible = TempNameSource.IsAdminMode();

@@ -93,12 +93,12 @@ namespace App.Barcodes
         {
             // The caption, buttons and icon come from resources and configuration values rather
             // than literals, so both messages share the same caption.
-            DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(message, StringResources.ReadString(5547), (MessageBoxButtons)ConfigValues.ReadInt32(3480), (MessageBoxIcon)ConfigValues.ReadInt32(3484));
+            DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(message, StringResources.ReadString(5547), (MessageBoxButtons)ConfigValues.GetInt(3480), (MessageBoxIcon)ConfigValues.GetInt(3484));
         }
 
         public static void ShowConfirmMessage(this string message)
         {
-            DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(message, StringResources.ReadString(5547), (MessageBoxButtons)ConfigValues.ReadInt32(3488), (MessageBoxIcon)ConfigValues.ReadInt32(3492));
+            DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(message, StringResources.ReadString(5547), (MessageBoxButtons)ConfigValues.GetInt(3488), (MessageBoxIcon)ConfigValues.GetInt(3492));
         }
     }
 }
