@@ -31,7 +31,7 @@ namespace App.Barcodes
         {
 
             // The long URL and two resource strings fill the format to build the request address.
-            string escapedLongUrl = String.Format(StringResources.ReadString(2787), longUrl, StringResources.ReadString(2955), StringResources.ReadString(2980));
+            string escapedLongUrl = String.Format(StringResources.ReadString(2787), Uri.EscapeDataString(longUrl), StringResources.ReadString(2955), StringResources.ReadString(2980));
             XDocument doc = XDocument.Load(escapedLongUrl);
             IEnumerable<ShortenResult> user = doc.Descendants(StringResources.ReadString(3049)).Select(element => new ShortenResult
                                 {

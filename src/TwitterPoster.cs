@@ -49,7 +49,7 @@ namespace App.Barcodes
 			StringBuilder header=new StringBuilder();
 			// The message part comes first, then the media part headers; the raw image bytes and
 			// the closing boundary follow.
-			header.AppendLine(boundaryLine).AppendLine("Content-Type: text/plain; charset=ISO-8859-1").AppendLine().AppendLine(message).AppendLine(boundaryLine).AppendLine(mediaDisposition).AppendLine("Content-Type: image/jpeg").AppendLine();
+			header.AppendLine(boundaryLine).AppendLine("Content-Disposition: form-data; name=\"status\"").AppendLine("Content-Type: text/plain; charset=ISO-8859-1").AppendLine().AppendLine(message).AppendLine(boundaryLine).AppendLine(mediaDisposition).AppendLine("Content-Type: image/jpeg").AppendLine();
 			// Sends the body without waiting for a 100 Continue reply.
 			request.ServicePoint.Expect100Continue=0==1;
 			request.ContentType="multipart/form-data; boundary=" + boundary;
