@@ -28,7 +28,7 @@ namespace App.Barcodes
         {
             InitializeComponent();
 
-            versionLabel.Text = string.Format("product-site.example", Environment.GetVersion());
+            versionLabel.Text = string.Format(versionLabel.Text, Environment.GetVersion());
         }
 
         private void CloseButton_Click(object sender, EventArgs e)
