@@ -58,19 +58,17 @@ namespace Tests
         public void EveryPageGeneratesACodeOfItsOwnText(ContentKey key)
         {
             var form = Ui.Form;
-            {
-                Ui.Call(form, key >= ContentKey.Second ? "selectPage" : "selectType", key);
-                var input = (IBarcodeInput)Ui.Field<Panel>(form, "contentPanel").Controls[0];
-                var settings = (IBarcodeSettings)Ui.Field<Panel>(form, "optionsPanel").Controls[0];
-                Fill((Control)input, "51.5", "-0.12");
+            Ui.Call(form, key >= ContentKey.Second ? "selectPage" : "selectType", key);
+            var input = (IBarcodeInput)Ui.Field<Panel>(form, "contentPanel").Controls[0];
+            var settings = (IBarcodeSettings)Ui.Field<Panel>(form, "optionsPanel").Controls[0];
+            Fill((Control)input, "51.5", "-0.12");
 
-                Assert.True(input.IsInputValid());
-                BarcodeEncoder encoder = settings.CreateEncoder();
-                encoder.ImageFormat = ImageFormat.Png;
-                Result result = Ui.Decode(encoder.Encode(input.GetBarcodeFormat(), input.GetText()));
-                Assert.Equal(input.GetText(), result.Text);
-                Assert.Equal(key == ContentKey.Third ? BarcodeFormat.DATA_MATRIX : BarcodeFormat.QR_CODE, result.BarcodeFormat);
-            }
+            Assert.True(input.IsInputValid());
+            BarcodeEncoder encoder = settings.CreateEncoder();
+            encoder.ImageFormat = ImageFormat.Png;
+            Result result = Ui.Decode(encoder.Encode(input.GetBarcodeFormat(), input.GetText()));
+            Assert.Equal(input.GetText(), result.Text);
+            Assert.Equal(key == ContentKey.Third ? BarcodeFormat.DATA_MATRIX : BarcodeFormat.QR_CODE, result.BarcodeFormat);
         }
 
         [Fact]
