@@ -3,8 +3,7 @@ using System.Configuration;
 namespace EasyQRMakerV2.UI
 {
     /// <summary>
-    /// User settings kept between runs: the Twitter tokens and the addresses of the Twitter
-    /// services, whose defaults are Twitter's own.
+    /// User settings kept between runs: the Twitter token, its secret and whether sign-in completed.
     /// </summary>
     public sealed class AppSettings : ApplicationSettingsBase
     {
@@ -35,38 +34,6 @@ namespace EasyQRMakerV2.UI
         {
             get { return (bool)this["Completed"]; }
             set { this["Completed"] = value; }
-        }
-
-        [UserScopedSetting]
-        [DefaultSettingValue("https://api.twitter.com/oauth/request_token")]
-        public string RequestTokenUrl
-        {
-            get { return (string)this["RequestTokenUrl"]; }
-            set { this["RequestTokenUrl"] = value; }
-        }
-
-        [UserScopedSetting]
-        [DefaultSettingValue("https://api.twitter.com/oauth/authorize")]
-        public string AuthorizeUrl
-        {
-            get { return (string)this["AuthorizeUrl"]; }
-            set { this["AuthorizeUrl"] = value; }
-        }
-
-        [UserScopedSetting]
-        [DefaultSettingValue("https://api.twitter.com/oauth/access_token")]
-        public string AccessTokenUrl
-        {
-            get { return (string)this["AccessTokenUrl"]; }
-            set { this["AccessTokenUrl"] = value; }
-        }
-
-        [UserScopedSetting]
-        [DefaultSettingValue("https://upload.twitter.com/1/statuses/update_with_media.xml")]
-        public string UpdateWithMediaUrl
-        {
-            get { return (string)this["UpdateWithMediaUrl"]; }
-            set { this["UpdateWithMediaUrl"] = value; }
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;
-using EasyQRMakerV2.UI;
 
 namespace App.Barcodes
 {
@@ -30,8 +29,8 @@ namespace App.Barcodes
         {
             try
             {
-                oauth.GetRequestToken(AppSettings.Default.RequestTokenUrl);
-                authorizeLink.Text = oauth.GetAuthorizeUrl(AppSettings.Default.AuthorizeUrl);
+                oauth.GetRequestToken(StartupConfig.RequestTokenUrl);
+                authorizeLink.Text = oauth.GetAuthorizeUrl(StartupConfig.AuthorizeUrl);
             }
             catch (Exception)
             {
@@ -62,7 +61,7 @@ namespace App.Barcodes
             }
             try
             {
-                oauth.GetAccessToken(AppSettings.Default.AccessTokenUrl, pinTextEdit.Text);
+                oauth.GetAccessToken(StartupConfig.AccessTokenUrl, pinTextEdit.Text);
                 DialogResult = DialogResult.OK;
             }
             catch (Exception)

@@ -8,7 +8,7 @@ namespace App.Barcodes
 {
 	public class TwitterPoster
 	{
-		private static string UpdateWithMediaUrl=>EasyQRMakerV2.UI.AppSettings.Default.UpdateWithMediaUrl;
+		private static string UpdateWithMediaUrl=>StartupConfig.UpdateWithMediaUrl;
 		private const string ConsumerKey="YOUR_CONSUMER_KEY";
 		private const string ConsumerSecret="YOUR_CONSUMER_SECRET";
 		private readonly string message;

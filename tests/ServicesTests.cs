@@ -91,11 +91,6 @@ namespace Tests
         [Fact]
         public void ShareSignsInWithThePinThenPostsTheImageAndMessage()
         {
-            string root = "http://127.0.0.1:8799/";
-            AppSettings.Default.RequestTokenUrl = root + "oauth/request_token";
-            AppSettings.Default.AuthorizeUrl = root + "oauth/authorize";
-            AppSettings.Default.AccessTokenUrl = root + "oauth/access_token";
-            AppSettings.Default.UpdateWithMediaUrl = root + "1/statuses/update_with_media.xml";
             AppSettings.Default.Completed = false;
             if (Directory.Exists(Posts)) Directory.Delete(Posts, true);
             Directory.CreateDirectory(Posts);
@@ -116,6 +111,17 @@ namespace Tests
             Ui.Field<MemoEdit>(form, "textTweet").Text = "";
             messages = Ui.Modals(() => Ui.Call(form, "buttonShare_Click", null, EventArgs.Empty));
             Assert.Contains(messages, m => m.Contains("Please type a message."));
+
+            // A new start reads the saved sign-in and posts without asking again.
+            AppSettings.Default.Reload();
+            form = new ShareImageForm { ImageToShare = image };
+            messages = Ui.Modals(() => authorized = form.EnsureAuthorized());
+            Assert.True(authorized);
+            Assert.Empty(messages);
+            Ui.Field<MemoEdit>(form, "textTweet").Text = "Again";
+            messages = Ui.Modals(() => Ui.Call(form, "buttonShare_Click", null, EventArgs.Empty));
+            Assert.Contains(messages, m => m.Contains("Your code was posted to Twitter."));
+            Assert.Equal("Again", File.ReadAllText(Path.Combine(Posts, "post-2.txt")));
         }
 
         /// <summary>Answers Yes to the question, and on the sign-in form types the PIN that the authorize page shows.</summary>
