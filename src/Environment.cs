@@ -30,7 +30,13 @@ namespace App.Barcodes
         /// <summary>The install record holds this version's GUID.</summary>
         public static bool IsValid()
         {
-            return File.Exists(InstallRecord) && File.ReadAllLines(InstallRecord)[0] == VersionGUID;
+            return HoldsThisVersion(InstallRecord);
+        }
+
+        /// <summary>The record exists and its first line is this version's GUID.</summary>
+        internal static bool HoldsThisVersion(string record)
+        {
+            return File.Exists(record) && File.ReadAllLines(record)[0] == VersionGUID;
         }
 
         public static void Register()

@@ -26,7 +26,7 @@ namespace App.Barcodes
         /// <summary>An activation that the server accepted was saved for this version.</summary>
         public static bool IsRegistered()
         {
-            return File.Exists(Environment.ActivationRecord) && File.ReadAllLines(Environment.ActivationRecord)[0] == Environment.VersionGUID;
+            return Environment.HoldsThisVersion(Environment.ActivationRecord);
         }
 
         /// <summary>Days of trial left; 0 once the trial is over or its record is missing.</summary>
