@@ -4,17 +4,23 @@ using System.Windows.Forms;
 namespace App.Barcodes
 {
     /// <summary>
-    /// How to use the program: the pages, the types, the toolbar and the keyboard shortcuts.
+    /// The program's version and whether it is registered, or how many trial days are left.
     /// </summary>
     public class AboutDialog : DevExpress.XtraEditors.XtraForm
     {
         private System.ComponentModel.IContainer components;
-        private Label helpLabel;
+        private Label versionLabel;
+        private Label stateLabel;
         private DevExpress.XtraEditors.SimpleButton closeButton;
 
         public AboutDialog()
         {
             InitializeComponent();
+
+            versionLabel.Text = string.Format(versionLabel.Text, Environment.GetVersion());
+            stateLabel.Text = TempNameSource.IsRegistered()
+                ? "This copy is registered."
+                : string.Format("Trial version: {0} days left.", TempNameSource.GetTrialState());
         }
 
         private void CloseButton_Click(object sender, EventArgs e)
@@ -33,38 +39,34 @@ namespace App.Barcodes
 
         void InitializeComponent()
         {
-            this.helpLabel = new System.Windows.Forms.Label();
+            this.versionLabel = new System.Windows.Forms.Label();
+            this.stateLabel = new System.Windows.Forms.Label();
             this.closeButton = new DevExpress.XtraEditors.SimpleButton();
             this.SuspendLayout();
             // 
-            // helpLabel
+            // versionLabel
             // 
-            this.helpLabel.Location = new System.Drawing.Point(15, 12);
-            this.helpLabel.Name = "helpLabel";
-            this.helpLabel.Size = new System.Drawing.Size(470, 330);
-            this.helpLabel.TabIndex = 0;
-            this.helpLabel.Text =
-                "1. Choose what to encode with the buttons at the top: text, contact card, event, location,\n" +
-                "    phone number, SMS, e-mail, Wi-Fi network or website.\n" +
-                "2. Or choose a code type: QR Code, Barcodes (pick a format from the list), Data Matrix,\n" +
-                "    or Link (a website, Facebook, Twitter or YouTube address, shortened if you like).\n" +
-                "3. Fill in the fields, set the size, colours and level below, and press Generate.\n" +
-                "4. Right-click the preview, or use the toolbar, to save, copy or share the code.\n\n" +
-                "Toolbar: info, configure, copy, save, open an image to decode, help, share on Twitter.\n\n" +
-                "Shortcuts:\n" +
-                "  Ctrl+O  open and decode an image        Ctrl+S  save the code\n" +
-                "  Ctrl+Shift+C  copy the code              Ctrl+T  share on Twitter\n" +
-                "  Ctrl+G  generate                         Ctrl+L  clear the fields\n" +
-                "  Ctrl+1 ... Ctrl+9  the pages, in the order of the buttons\n" +
-                "  Alt+1 ... Alt+4  the code types          F1  this help";
+            this.versionLabel.AutoSize = true;
+            this.versionLabel.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.versionLabel.Location = new System.Drawing.Point(21, 15);
+            this.versionLabel.Name = "versionLabel";
+            this.versionLabel.TabIndex = 0;
+            this.versionLabel.Text = "QR Maker version {0}";
+            // 
+            // stateLabel
+            // 
+            this.stateLabel.AutoSize = true;
+            this.stateLabel.Location = new System.Drawing.Point(21, 50);
+            this.stateLabel.Name = "stateLabel";
+            this.stateLabel.TabIndex = 1;
             // 
             // closeButton
             // 
             this.closeButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.closeButton.Location = new System.Drawing.Point(421, 350);
+            this.closeButton.Location = new System.Drawing.Point(254, 84);
             this.closeButton.Name = "closeButton";
             this.closeButton.Size = new System.Drawing.Size(64, 24);
-            this.closeButton.TabIndex = 1;
+            this.closeButton.TabIndex = 2;
             this.closeButton.Text = "Close";
             this.closeButton.Click += new System.EventHandler(this.CloseButton_Click);
             // 
@@ -73,14 +75,15 @@ namespace App.Barcodes
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.closeButton;
-            this.ClientSize = new System.Drawing.Size(500, 386);
+            this.ClientSize = new System.Drawing.Size(330, 120);
             this.Controls.Add(this.closeButton);
-            this.Controls.Add(this.helpLabel);
+            this.Controls.Add(this.stateLabel);
+            this.Controls.Add(this.versionLabel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Name = "AboutDialog";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Help";
+            this.Text = "About";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -91,9 +91,9 @@ namespace App.Barcodes
             using (Graphics g = Graphics.FromImage(result))
             {
                 // The draw origin and the graphics settings come from ConfigValues.
-                g.DrawImage(image, ConfigValues.GetInt(2880), ConfigValues.GetInt(2884), (int)newWidth, (int)newHeight);
                 g.SmoothingMode = (System.Drawing.Drawing2D.SmoothingMode)ConfigValues.GetInt(2888);
                 g.CompositingQuality = (System.Drawing.Drawing2D.CompositingQuality)ConfigValues.GetInt(2892);
+                g.DrawImage(image, ConfigValues.GetInt(2880), ConfigValues.GetInt(2884), (int)newWidth, (int)newHeight);
             }
             return result;
         }
@@ -126,7 +126,7 @@ namespace App.Barcodes
                 return null;
             }
             // The watermark text is built from a resource format and TempNameSource.GetName.
-            Image tempImage = CreateTextImage(string.Format(StringResources.ReadString(3163), TempNameSource.GetName()));
+            using Image tempImage = CreateTextImage(string.Format(StringResources.ReadString(3163), TempNameSource.GetName()));
             using (Graphics g = Graphics.FromImage(image))
             {
                 using (TextureBrush tBrush = new TextureBrush(tempImage))
@@ -152,7 +152,7 @@ namespace App.Barcodes
             // These configured sizes are replaced by the measured text size before use.
             int width = ConfigValues.GetInt(2916);
             int height = ConfigValues.GetInt(2920);
-            Font font = new Font(StringResources.ReadString(3234), ConfigValues.GetFloat(2924), (FontStyle)ConfigValues.GetInt(2928), (GraphicsUnit)ConfigValues.GetInt(2932));
+            using Font font = new Font(StringResources.ReadString(3234), ConfigValues.GetFloat(2924), (FontStyle)ConfigValues.GetInt(2928), (GraphicsUnit)ConfigValues.GetInt(2932));
             Graphics drawing = Graphics.FromImage(img);
 
             //Paint background
@@ -166,7 +166,10 @@ namespace App.Barcodes
             height = (int)drawing.MeasureString(text, font).Height + ConfigValues.GetInt(2936);
             // Scales the measuring bitmap to the measured size; it is cleared to transparent
             // before drawing.
-            img = new Bitmap(img, new Size(width, height));
+            Bitmap measuringImage = img;
+            img = new Bitmap(measuringImage, new Size(width, height));
+            drawing.Dispose();
+            measuringImage.Dispose();
 
             //create a new graphics object from our image and set properties
             drawing = Graphics.FromImage(img);
@@ -175,12 +178,16 @@ namespace App.Barcodes
             drawing.SmoothingMode = (System.Drawing.Drawing2D.SmoothingMode)ConfigValues.GetInt(2940);
             drawing.TextRenderingHint = (System.Drawing.Text.TextRenderingHint)ConfigValues.GetInt(2944);
 
-            drawing.DrawString(text, font, new SolidBrush(Color.Gray), ConfigValues.GetFloat(2948), ConfigValues.GetFloat(2952));
+            using SolidBrush brush = new SolidBrush(Color.Gray);
+            drawing.DrawString(text, font, brush, ConfigValues.GetFloat(2948), ConfigValues.GetFloat(2952));
 
             drawing.Flush();
+            drawing.Dispose();
 
-            // The finished text image is faded by the configured opacity.
+            // The finished text image is faded by the configured opacity into a new image, and
+            // this one is released.
             retVal = ApplyOpacity(img, ConfigValues.GetFloat(2956));
+            img.Dispose();
             return retVal;
 
         }

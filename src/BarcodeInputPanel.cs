@@ -22,9 +22,8 @@ namespace App.Barcodes
 			}
 			else
 			{
-				// The combo's SelectedText, then latitude, then longitude: with 51.5 and -0.1 the
-				// text ends ",51.5,-0.1".
-				return string.Format("GEO:{0},{1},{2}",comboBoxEdit1.SelectedText,txtLat.Text,txtLong.Text);
+				// Latitude, then longitude: with 51.5 and -0.1 the text is "GEO:51.5,-0.1".
+				return string.Format("GEO:{0},{1}",txtLat.Text,txtLong.Text);
 			}
 		}
 		public bool IsInputValid()

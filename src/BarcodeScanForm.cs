@@ -56,13 +56,14 @@ namespace App.Barcodes
             };
             options.Add(DecodeOptions.TryHarder, true == true);
             options.Add(DecodeOptions.PossibleFormats, formats);
-            Bitmap image = new Bitmap(FileName);
+            using Bitmap image = new Bitmap(FileName);
             try
             {
                 Cursor = Cursors.WaitCursor;
                 BarcodeDecoder decoder = new BarcodeDecoder();
                 // The decoder gets its own copy, and the original image is kept for the thumbnail.
-                Result result = decoder.Decode(new Bitmap(image), options);
+                using Bitmap copy = new Bitmap(image);
+                Result result = decoder.Decode(copy, options);
                 if (null != result)
                 {
                     contentMemoEdit.Text = result.Text;

@@ -82,7 +82,7 @@ namespace App.Barcodes {
 			// label_notes
 			// 
 			this.label_notes.AutoSize = true;
-			this.label_notes.Location = new System.Drawing.Point(3, 45);
+			this.label_notes.Location = new System.Drawing.Point(3, 4);
 			this.label_notes.Name = "label_notes";
 			this.label_notes.Size = new System.Drawing.Size(35, 13);
 			this.label_notes.TabIndex = 7;
@@ -105,7 +105,7 @@ namespace App.Barcodes {
 			// label_memo
 			// 
 			this.label_memo.AutoSize = true;
-			this.label_memo.Location = new System.Drawing.Point(3, 4);
+			this.label_memo.Location = new System.Drawing.Point(3, 45);
 			this.label_memo.Name = "label_memo";
 			this.label_memo.Size = new System.Drawing.Size(38, 13);
 			this.label_memo.TabIndex = 6;

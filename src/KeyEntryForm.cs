@@ -87,24 +87,28 @@ namespace App.Barcodes
                 UiExtensions.ShowNoticeMessage("Missing browser install.");
                 return;
             }
-            Process process = new Process();
-            process.StartInfo.FileName = defaultBrowser();
-            process.StartInfo.Arguments = url;
-            process.Start();
+            using (Process process = new Process())
+            {
+                process.StartInfo.FileName = defaultBrowser();
+                process.StartInfo.Arguments = url;
+                process.Start();
+            }
         }
 
         private static string defaultBrowser()
         {
-            // The key is opened read-only. A null result means no http handler is registered,
-            // which OpenUrl reports as a missing browser.
+            // The key is opened read-only. A null result means no usable http handler is
+            // registered, which OpenUrl reports as a missing browser.
             using (RegistryKey key = Registry.ClassesRoot.OpenSubKey(@"http\shell\open\command", false))
             {
                 if (key != null)
                 {
                     string s = (string)key.GetValue(null, null);
                     // A typical value is "C:\dir\browser.exe" -- "%1". Splitting on quotes gives
-                    // ["", path, ...], so element 1 is the executable path without its quotes.
-                    return s.Split(new char[] { '"' })[1];
+                    // ["", path, ...], so element 1 is the executable path without its quotes. No
+                    // value, or one with no quoted path, gives null too.
+                    string[] parts = (s ?? string.Empty).Split(new char[] { '"' });
+                    return parts.Length > 1 ? parts[1] : null;
                 }
                 else
                 {

@@ -110,7 +110,7 @@ namespace App.Barcodes
             switch (e.Item)
             {
                 case MenuAction.About:
-                    showValues();
+                    showAboutDialog();
                     break;
                 case MenuAction.CopyImage:
                     copyToClipboard();
@@ -125,7 +125,7 @@ namespace App.Barcodes
                     shareImage();
                     break;
                 case MenuAction.Help:
-                    showAboutDialog();
+                    showValues();
                     break;
                 case MenuAction.Register2:
                     showRegistration();
@@ -209,14 +209,14 @@ namespace App.Barcodes
 
         private void load_picture()
         {
-            System.Windows.Forms.OpenFileDialog f = new System.Windows.Forms.OpenFileDialog();
+            using System.Windows.Forms.OpenFileDialog f = new System.Windows.Forms.OpenFileDialog();
             f.Filter = ImageResources.ImagesFilter;
             if (f.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
 
-            BarcodeScanForm form = new BarcodeScanForm();
+            using BarcodeScanForm form = new BarcodeScanForm();
             form.FileName = f.FileName;
             // The scan form opens only when decoding succeeds.
             if (form.TryDecodeBarcode())
@@ -240,7 +240,7 @@ namespace App.Barcodes
                 return;
             }
 
-            var f = new ShareImageForm();
+            using var f = new ShareImageForm();
             f.ImageToShare = barcodeImage;
 
             // The share dialog opens only when authorization succeeds. Otherwise nothing more is
@@ -266,7 +266,7 @@ namespace App.Barcodes
                         var fo = ImageHelper.ToImageFormat(f.FilterIndex);
                         // The file is written from a copy, so barcodeImage itself is never saved
                         // or changed here.
-                        Bitmap option1 = new Bitmap(barcodeImage);
+                        using Bitmap option1 = new Bitmap(barcodeImage);
                         option1.Save(f.FileName, fo);
                         UiExtensions.ShowConfirmMessage(StringResources.ReadString(10555));
                     }
@@ -358,8 +358,11 @@ namespace App.Barcodes
                 BarcodeEncoder encoder = settings.CreateEncoder();
                 // Output is always PNG, whatever the settings control configured.
                 encoder.ImageFormat = ImageFormat.Png;
-                // If Encode throws, barcodeImage and the preview keep the previous result.
+                // If Encode throws, barcodeImage and the preview keep the previous result; a
+                // replaced image or preview is released.
+                Image previousImage = barcodeImage;
                 barcodeImage = encoder.Encode(input.GetBarcodeFormat(), input.GetText());
+                previousImage?.Dispose();
                 if (!TempNameSource.IsRegistered())
                 {
                     // The result of ApplyWatermark is not used, so the mark must go onto
@@ -368,7 +371,9 @@ namespace App.Barcodes
                 }
                 // Only the preview is scaled between the settings' minimum and maximum sizes.
                 // barcodeImage keeps its full size.
+                Image previousPreview = previewBox.Image;
                 previewBox.Image = ImageHelper.ThumbnailImage(barcodeImage, settings.MinimumSize, settings.MaximumSize);
+                previousPreview?.Dispose();
             }
             catch (Exception e)
             {

@@ -92,7 +92,7 @@ namespace App.Barcodes
             switch (this.selectedMode)
             {
                 case ShareMode.Link:
-                    a = !this.BannerText.Text.ToLower().StartsWith("http://") ? string.Format("http://{0}", this.BannerText.Text) : this.BannerText.Text.ToLower().Replace("http://", "");
+                    a = !this.BannerText.Text.ToLower().StartsWith("http://") ? string.Format("http://{0}", this.BannerText.Text) : this.BannerText.Text;
                     break;
                 case ShareMode.Message:
                     // The typed text is inserted as-is, with no escaping or trimming.

@@ -43,13 +43,13 @@ namespace App.Barcodes
 			string boundary=CreateBoundary();
 			string boundaryLine="--" + boundary;
 			string closingBoundary="--" + boundary + "--";
-			string mediaDisposition=string.Format("Content-Disposition: form-data; name=\"media\"; filename=\"{0}.png\"","placeholder.png");
+			string mediaDisposition=string.Format("Content-Disposition: form-data; name=\"media\"; filename=\"{0}.png\"","placeholder");
 			// Latin-1 gives one byte per character; other characters become '?'.
 			Encoding encoding=Encoding.GetEncoding("iso-8859-1");
 			StringBuilder header=new StringBuilder();
-			// The message part comes first, then the media part headers; the raw image bytes and
-			// the closing boundary follow.
-			header.AppendLine(boundaryLine).AppendLine("Content-Disposition: form-data; name=\"status\"").AppendLine("Content-Type: text/plain; charset=ISO-8859-1").AppendLine().AppendLine(message).AppendLine(boundaryLine).AppendLine(mediaDisposition).AppendLine("Content-Type: image/jpeg").AppendLine();
+			// The message part comes first, then the media part headers; the raw image bytes and,
+			// on a line of its own, the closing boundary follow.
+			header.AppendLine(boundaryLine).AppendLine("Content-Disposition: form-data; name=\"status\"").AppendLine("Content-Type: text/plain; charset=ISO-8859-1").AppendLine().AppendLine(message).AppendLine(boundaryLine).AppendLine(mediaDisposition).AppendLine("Content-Type: image/png").AppendLine();
 			// Sends the body without waiting for a 100 Continue reply.
 			request.ServicePoint.Expect100Continue=0==1;
 			request.ContentType="multipart/form-data; boundary=" + boundary;
@@ -59,7 +59,7 @@ namespace App.Barcodes
 				byte[] bytes=encoding.GetBytes(header.ToString());
 				requestStream.Write(bytes,0,bytes.Length);
 				requestStream.Write(imageData,0,imageData.Length);
-				bytes=encoding.GetBytes(closingBoundary);
+				bytes=encoding.GetBytes(System.Environment.NewLine + closingBoundary);
 				requestStream.Write(bytes,0,bytes.Length);
 			}
 			finally

@@ -72,7 +72,7 @@ namespace Tests
         }
 
         [Fact]
-        public void FormatListAndLocationOptionTakeEffect()
+        public void FormatListLocationOptionsAndEventLabelsTakeEffect()
         {
             var panel = new BarcodeFormatPanel();
             Fill(panel, "5901234123457");
@@ -86,6 +86,16 @@ namespace Tests
             Ui.Field<ComboBoxEdit>(location, "comboBoxEdit1").SelectedIndex = 1;
             Assert.True(location.IsInputValid());
             Assert.Equal("GEO:51.5", location.GetText());
+            Fill(location, "51.5", "-0.12");
+            Ui.Field<ComboBoxEdit>(location, "comboBoxEdit1").SelectedIndex = 0;
+            Assert.Equal("GEO:51.5,-0.12", location.GetText());
+
+            // Filled as the labels say: the field under "Website Address:" is the website.
+            var meeting = new DualEntryControl();
+            var website = meeting.Controls.OfType<Label>().Single(l => l.Text == "Website Address:");
+            var under = meeting.Controls.OfType<TextEdit>().Where(e => e.Top > website.Top).OrderBy(e => e.Top).First();
+            foreach (var edit in meeting.Controls.OfType<TextEdit>()) edit.Text = edit == under ? "example.org" : "Lunch at noon";
+            Assert.Equal("MECARDBeginNAME:example.org NOTE:Lunch at noon ENDEND", meeting.GetText());
         }
 
         [Fact]

@@ -59,13 +59,24 @@ namespace Tests
         }
 
         [Fact]
-        public void KeyFormGivesTheServersRefusalAnUnreachableServerAndAnEmptyKey()
+        public void KeyFormGivesTheServersRefusalAnUnreachableServerAnEmptyKeyAndAMissingBrowser()
         {
             Assert.Contains("Invalid activation key!", Activate("AAAA-BBBB-CCCC"));
             Assert.Contains("The key can't be empty!", Activate(""));
             server.Stop();
             Assert.Contains("Failed to call the activation Server API!", Activate("AAAA-BBBB-CCCC"));
             Assert.False(TempNameSource.IsRegistered());
+
+            // A registered http handler with no quoted browser path, or with no value, is a missing browser.
+            System.Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "test-registry"));
+            using (var handler = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(@"http\shell\open\command"))
+            {
+                Func<string> openWebsite = () => string.Join("\n", Ui.Modals(() => Ui.Call(new KeyEntryForm(), "WebsiteButton_Click", null, EventArgs.Empty)));
+                handler.SetValue("", "browser %1");
+                Assert.Contains("Missing browser install.", openWebsite());
+                handler.DeleteValue("");
+                Assert.Contains("Missing browser install.", openWebsite());
+            }
         }
 
         [Fact]
@@ -78,6 +89,11 @@ namespace Tests
             string first = panel.GetText();
             Assert.StartsWith("http://sl.example/", first);
             Assert.Equal(first, panel.GetText());
+            Ui.Field<TextEdit>(panel, "BannerText").Text = "example.org/a?b=1&c=2";
+            string withQuery = panel.GetText();
+            Ui.Field<TextEdit>(panel, "BannerText").Text = "example.org/a?b=1&c=3";
+            Assert.NotEqual(withQuery, panel.GetText());
+            Ui.Field<TextEdit>(panel, "BannerText").Text = "example.org/page";
             Ui.Field<ImageButton>(panel, "twitter").OnButtonClick(null, EventArgs.Empty);
             Assert.NotEqual(first, panel.GetText());
 
@@ -86,6 +102,12 @@ namespace Tests
             var messages = Ui.Modals(() => link = panel.GetText());
             Assert.Contains(messages, m => m.Contains("Error Occured"));
             Assert.Equal("http://twitter.com/#!/example.org/page", link);
+
+            // Unshortened, an address typed with its scheme is kept as typed.
+            panel.ClearInputs();
+            Ui.Field<CheckEdit>(panel, "shortenUrlCheckEdit").Checked = false;
+            Ui.Field<TextEdit>(panel, "BannerText").Text = "http://Example.org/Page";
+            Assert.Equal("http://Example.org/Page", panel.GetText());
         }
 
         [Fact]

@@ -155,14 +155,15 @@ namespace Services
             string boundary = "--" + contentType.Substring(contentType.IndexOf("boundary=") + 9);
             string message = null;
             byte[] media = null;
-            foreach (string part in Latin1.GetString(body).Split(new[] { boundary }, StringSplitOptions.None))
+            // Each boundary stands on a line of its own, so a part ends at the line break before it.
+            foreach (string part in ("\n" + Latin1.GetString(body)).Split(new[] { "\n" + boundary }, StringSplitOptions.None))
             {
                 int crlf = part.IndexOf("\r\n\r\n"), lf = part.IndexOf("\n\n");
                 string blank = crlf >= 0 && (lf < 0 || crlf < lf) ? "\r\n\r\n" : "\n\n";
                 int split = part.IndexOf(blank);
                 if (split < 0) continue;
                 string head = part.Substring(0, split), content = part.Substring(split + blank.Length);
-                content = content.EndsWith("\r\n") ? content.Substring(0, content.Length - 2) : content.EndsWith("\n") ? content.Substring(0, content.Length - 1) : content;
+                content = content.EndsWith("\r") ? content.Substring(0, content.Length - 1) : content;
                 if (head.Contains("name=\"status\"")) message = content;
                 if (head.Contains("name=\"media\"")) media = Latin1.GetBytes(content);
             }
