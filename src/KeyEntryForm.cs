@@ -89,7 +89,7 @@ namespace App.Barcodes
             }
             using (Process process = new Process())
             {
-                process.StartInfo.FileName = defaultBrowser();
+                process.StartInfo.FileName = browser;
                 process.StartInfo.Arguments = url;
                 process.Start();
             }
