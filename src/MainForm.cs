@@ -35,7 +35,7 @@ namespace App.Barcodes
         private GroupControl previewGroup;
         private CheckEdit topMostCheck;
         private wyDay.Controls.AutomaticUpdater automaticUpdater;
-        private ShortcutToolbar resizable;
+        private ShortcutToolbar toolbar;
 
         public MainForm()
         {
@@ -48,20 +48,20 @@ namespace App.Barcodes
 
             tabs.OnPageChanged = (s, e) =>
             {
-                selectType(e.Page);
+                selectPage(e.Page);
             };
             tabs.SelectedPage = (ContentKey)ConfigValues.GetInt(4760);
 
-            // Assigned directly instead of through selectType or selectPage, so a later selection
+            // Assigned directly instead of through selectPage or selectType, so a later selection
             // of this same key returns at their guard and does not rebuild the content.
             currentType = (ContentKey)ConfigValues.GetInt(4764);
-            selectUI((ContentKey)ConfigValues.GetInt(4768));
+            selectOptions((ContentKey)ConfigValues.GetInt(4768));
 
             type.SelectionChanged = (s, e) =>
             {
-                selectPage(e.Type);
+                selectType(e.Type);
             };
-            resizable.ItemSelected += new EventHandler<ActionEventArgs>(resizable_ItemSelected);
+            toolbar.ItemSelected += new EventHandler<ActionEventArgs>(toolbar_ItemSelected);
         }
 
         //Form Events
@@ -84,7 +84,7 @@ namespace App.Barcodes
                         if (f.ShowDialog() == DialogResult.OK)
                         {
                             TempNameSource.SaveRegistration();
-                            resizable.ShowAccessButton();
+                            toolbar.ShowAccessButton();
                         }
                         else
                         {
@@ -104,7 +104,7 @@ namespace App.Barcodes
             automaticUpdater.ForceCheckForUpdate();
         }
 
-        private void resizable_ItemSelected(object sender, ActionEventArgs e)
+        private void toolbar_ItemSelected(object sender, ActionEventArgs e)
         {
             // Any other action is ignored.
             switch (e.Item)
@@ -125,7 +125,7 @@ namespace App.Barcodes
                     shareImage();
                     break;
                 case MenuAction.Help:
-                    showValues();
+                    showHelpDialog();
                     break;
                 case MenuAction.Register2:
                     showRegistration();
@@ -138,10 +138,10 @@ namespace App.Barcodes
 
         //Methods
 
-        private void showValues()
+        private void showHelpDialog()
         {
             var f = new HelpDialog();
-            DialogResult result = f.ShowDialog();
+            f.ShowDialog();
         }
 
         private void showRegistration()
@@ -149,25 +149,25 @@ namespace App.Barcodes
             var f = new KeyEntryForm();
             if (f.ShowDialog() == DialogResult.OK)
             {
-                resizable.ShowAccessButton();
+                toolbar.ShowAccessButton();
                 TempNameSource.SaveRegistration();
             }
         }
 
-        private void selectPage(ContentKey qq)
+        private void selectType(ContentKey key)
         {
             // currentType is updated before the tabs and the selector are changed. If their
             // setters raise OnPageChanged or SelectionChanged, the call comes back here or to
-            // selectType and stops at this guard.
-            if (currentType == qq)
+            // selectPage and stops at this guard.
+            if (currentType == key)
             {
                 return;
             }
             
-            currentType = qq;
+            currentType = key;
 
             // A nonzero key clears the active tab buttons, and zero resets the tab selection.
-            if (qq != 0)
+            if (key != 0)
             {
                 tabs.ClearActiveButtons();
             }
@@ -176,35 +176,35 @@ namespace App.Barcodes
                 tabs.ResetSelection();
             }
             
-            ContentSwitcher.Instance.ShowContent(UiExtensions.CreateControl(qq), qq);
+            ContentSwitcher.Instance.ShowContent(UiExtensions.CreateControl(key), key);
 
-            selectUI(qq);
+            selectOptions(key);
 
-            type.SelectedType = qq;
+            type.SelectedType = key;
             type.UpdateLinks();
         }
 
-        private void selectType(ContentKey qq)
+        private void selectPage(ContentKey key)
         {
-            // This guard does the same for selectType: re-selecting the current key does not
+            // This guard does the same for selectPage: re-selecting the current key does not
             // recreate the input control.
-            if (currentType == qq)
+            if (currentType == key)
             {
                 return;
             }
-            currentType = qq;
+            currentType = key;
             type.UpdateDefaultLink();
-            ContentSwitcher.Instance.ShowContent(UiExtensions.CreateControl(qq), qq);
-            tabs.SelectedPage = qq;
+            ContentSwitcher.Instance.ShowContent(UiExtensions.CreateControl(key), key);
+            tabs.SelectedPage = key;
             tabs.UpdateButtonStates();
-            selectUI(qq);
+            selectOptions(key);
 
         }
 
         private void showAboutDialog()
         {
             var f = new AboutDialog();
-            DialogResult result = f.ShowDialog();
+            f.ShowDialog();
         }
 
         private void load_picture()
@@ -221,7 +221,7 @@ namespace App.Barcodes
             // The scan form opens only when decoding succeeds.
             if (form.TryDecodeBarcode())
             {
-                DialogResult result = form.ShowDialog();
+                form.ShowDialog();
             }
         }
 
@@ -247,7 +247,7 @@ namespace App.Barcodes
             // shown here.
             if (f.EnsureAuthorized())
             {
-                DialogResult result = f.ShowDialog();
+                f.ShowDialog();
             }
         }
 
@@ -263,11 +263,11 @@ namespace App.Barcodes
                     {
                         // FilterIndex is 1-based and follows the entry order in ImagesFilter, so
                         // ToImageFormat must match that order.
-                        var fo = ImageHelper.ToImageFormat(f.FilterIndex);
+                        var format = ImageHelper.ToImageFormat(f.FilterIndex);
                         // The file is written from a copy, so barcodeImage itself is never saved
                         // or changed here.
-                        using Bitmap option1 = new Bitmap(barcodeImage);
-                        option1.Save(f.FileName, fo);
+                        using Bitmap copy = new Bitmap(barcodeImage);
+                        copy.Save(f.FileName, format);
                         UiExtensions.ShowConfirmMessage(StringResources.ReadString(10555));
                     }
                 }
@@ -300,23 +300,23 @@ namespace App.Barcodes
             UiExtensions.ShowNoticeMessage(StringResources.ReadString(10734));
         }
 
-        private void selectUI(ContentKey qq)
+        private void selectOptions(ContentKey key)
         {
             // After this Clear, optionsPanel holds only the one control added below. The indexed
             // lookup in generateBarcode depends on that, so every control added here must
             // implement IBarcodeSettings.
             optionsPanel.Controls.Clear();
-            if (qq == (ContentKey)ConfigValues.GetInt(4144))
+            if (key == (ContentKey)ConfigValues.GetInt(4144))
             {
                 optionsPanel.Controls.Add(new BarcodeSettingsControl());
                 return;
             }
-            else if (qq == (ContentKey)ConfigValues.GetInt(4148))
+            else if (key == (ContentKey)ConfigValues.GetInt(4148))
             {
                 optionsPanel.Controls.Add(new BarcodeSettingsControl());
                 return;
             }
-            else if (qq == (ContentKey)ConfigValues.GetInt(4152))
+            else if (key == (ContentKey)ConfigValues.GetInt(4152))
             {
                 optionsPanel.Controls.Add(new BarcodeSettingsPanel());
                 return;
@@ -454,71 +454,71 @@ namespace App.Barcodes
                 clearInputs();
                 return true;
             }
-            // These shortcuts go through selectType, which moves the tabs. The later ones go
-            // through selectPage, which moves the type selector.
+            // These shortcuts go through selectPage, which moves the tabs. The later ones go
+            // through selectType, which moves the type selector.
             if (keyData == (Keys)ConfigValues.GetInt(4220))
             {
-                selectType((ContentKey)ConfigValues.GetInt(4224));
+                selectPage((ContentKey)ConfigValues.GetInt(4224));
                 return true;
             }
             if (keyData == (Keys)ConfigValues.GetInt(4232))
             {
-                selectType((ContentKey)ConfigValues.GetInt(4236));
+                selectPage((ContentKey)ConfigValues.GetInt(4236));
                 return true;
             }
             if (keyData == (Keys)ConfigValues.GetInt(4244))
             {
-                selectType((ContentKey)ConfigValues.GetInt(4248));
+                selectPage((ContentKey)ConfigValues.GetInt(4248));
                 return true;
             }
             if (keyData == (Keys)ConfigValues.GetInt(4256))
             {
-                selectType((ContentKey)ConfigValues.GetInt(4260));
+                selectPage((ContentKey)ConfigValues.GetInt(4260));
                 return true;
             }
             if (keyData == (Keys)ConfigValues.GetInt(4268))
             {
-                selectType((ContentKey)ConfigValues.GetInt(4272));
+                selectPage((ContentKey)ConfigValues.GetInt(4272));
                 return true;
             }
             if (keyData == (Keys)ConfigValues.GetInt(4280))
             {
-                selectType((ContentKey)ConfigValues.GetInt(4284));
+                selectPage((ContentKey)ConfigValues.GetInt(4284));
                 return true;
             }
             if (keyData == (Keys)ConfigValues.GetInt(4292))
             {
-                selectType((ContentKey)ConfigValues.GetInt(4296));
+                selectPage((ContentKey)ConfigValues.GetInt(4296));
                 return true;
             }
             if (keyData == (Keys)ConfigValues.GetInt(4304))
             {
-                selectType((ContentKey)ConfigValues.GetInt(4308));
+                selectPage((ContentKey)ConfigValues.GetInt(4308));
                 return true;
             }
             if (keyData == (Keys)ConfigValues.GetInt(4316))
             {
-                selectType((ContentKey)ConfigValues.GetInt(4320));
+                selectPage((ContentKey)ConfigValues.GetInt(4320));
                 return true;
             }
             if (keyData == (Keys)ConfigValues.GetInt(4328))
             {
-                selectPage((ContentKey)ConfigValues.GetInt(4332));
+                selectType((ContentKey)ConfigValues.GetInt(4332));
                 return true;
             }
             if (keyData == (Keys)ConfigValues.GetInt(4340))
             {
-                selectPage((ContentKey)ConfigValues.GetInt(4344));
+                selectType((ContentKey)ConfigValues.GetInt(4344));
                 return true;
             }
             if (keyData == (Keys)ConfigValues.GetInt(4352))
             {
-                selectPage((ContentKey)ConfigValues.GetInt(4356));
+                selectType((ContentKey)ConfigValues.GetInt(4356));
                 return true;
             }
             if (keyData == (Keys)ConfigValues.GetInt(4364))
             {
-                selectPage((ContentKey)ConfigValues.GetInt(4368));
+                selectType((ContentKey)ConfigValues.GetInt(4368));
                 return true;
             }
             if (keyData == (Keys)ConfigValues.GetInt(4376))
@@ -557,7 +557,7 @@ namespace App.Barcodes
             previewGroup = new GroupControl();
             topMostCheck = new CheckEdit();
             automaticUpdater = new wyDay.Controls.AutomaticUpdater();
-            resizable = new ShortcutToolbar();
+            toolbar = new ShortcutToolbar();
             type = new TypeSelector();
             tabs = new NavigationBar();
             imageMenu.SuspendLayout();
@@ -678,12 +678,12 @@ namespace App.Barcodes
             automaticUpdater.UpdateType = (wyDay.Controls.UpdateType)ConfigValues.GetInt(4628);
             automaticUpdater.wyUpdateCommandline = null;
             // 
-            // resizable
+            // toolbar
             // 
-            resizable.Location = new Point(ConfigValues.GetInt(4632), ConfigValues.GetInt(4636));
-            resizable.Name = StringResources.ReadString(11298);
-            resizable.Size = new Size(ConfigValues.GetInt(4640), ConfigValues.GetInt(4644));
-            resizable.TabIndex = ConfigValues.GetInt(4648);
+            toolbar.Location = new Point(ConfigValues.GetInt(4632), ConfigValues.GetInt(4636));
+            toolbar.Name = StringResources.ReadString(11298);
+            toolbar.Size = new Size(ConfigValues.GetInt(4640), ConfigValues.GetInt(4644));
+            toolbar.TabIndex = ConfigValues.GetInt(4648);
             // 
             // type
             // 
@@ -710,7 +710,7 @@ namespace App.Barcodes
             AutoScaleDimensions = new SizeF(ConfigValues.GetFloat(4704), ConfigValues.GetFloat(4708));
             AutoScaleMode = (AutoScaleMode)ConfigValues.GetInt(4712);
             ClientSize = new Size(ConfigValues.GetInt(4716), ConfigValues.GetInt(4720));
-            Controls.Add(resizable);
+            Controls.Add(toolbar);
             Controls.Add(automaticUpdater);
             Controls.Add(topMostCheck);
             Controls.Add(clearButton);

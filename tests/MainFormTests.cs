@@ -12,7 +12,7 @@ namespace Tests
 
         public MainFormTests()
         {
-            Ui.Call(form, "selectType", ContentKey.Text_Edit);
+            Ui.Call(form, "selectPage", ContentKey.Text_Edit);
         }
 
         private Control Page { get { return Ui.Field<Panel>(form, "contentPanel").Controls[0]; } }
@@ -64,7 +64,7 @@ namespace Tests
             Assert.IsType<ShareLinkPanel>(Page);
             Assert.IsType<BarcodeSettingsPanel>(Options);
 
-            // A navigation shortcut goes back through selectType and moves the type selector.
+            // A navigation shortcut goes back through selectPage and moves the type selector.
             Ui.Call(form, "ProcessCmdKey", new Message(), Keys.Control | Keys.D1);
             Assert.IsType<MemoEntryControl>(Page);
             Assert.True(Ui.Field<StateColorLabel>(type, "firstLabel").Active);

@@ -58,7 +58,7 @@ namespace Tests
         public void EveryPageGeneratesACodeOfItsOwnText(ContentKey key)
         {
             var form = Ui.Form;
-            Ui.Call(form, key >= ContentKey.Second ? "selectPage" : "selectType", key);
+            Ui.Call(form, key >= ContentKey.Second ? "selectType" : "selectPage", key);
             var input = (IBarcodeInput)Ui.Field<Panel>(form, "contentPanel").Controls[0];
             var settings = (IBarcodeSettings)Ui.Field<Panel>(form, "optionsPanel").Controls[0];
             Fill((Control)input, "51.5", "-0.12");
