@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using MessagingToolkit.Barcode;
-using App.Barcodes;
 namespace App.Barcodes
 {
 	public partial class BarcodeInputPanel:UserControl,IBarcodeInput
@@ -31,7 +30,7 @@ namespace App.Barcodes
 			if (string.IsNullOrEmpty(txtLat.Text))
 			{
 				UiExtensions.ShowNoticeMessage("Please enter latitude.");
-				return 0==1;
+				return false;
 			}
 			// Index 1 is "Decimal Degree" in the item list, and only that option skips the
 			// longitude check.
@@ -40,10 +39,10 @@ namespace App.Barcodes
 				if (string.IsNullOrEmpty(txtLong.Text))
 				{
 					UiExtensions.ShowNoticeMessage("Please enter longitude.");
-					return 0==1;
+					return false;
 				}
 			}
-			return 1==1;
+			return true;
 		}
 		public BarcodeFormat GetBarcodeFormat()
 		{

@@ -54,7 +54,7 @@ namespace App.Barcodes
                 BarcodeFormat.QR_CODE, BarcodeFormat.RSS_14,
                 BarcodeFormat.UPC_E, BarcodeFormat.UPC_A,
             };
-            options.Add(DecodeOptions.TryHarder, true == true);
+            options.Add(DecodeOptions.TryHarder, true);
             options.Add(DecodeOptions.PossibleFormats, formats);
             using Bitmap image = new Bitmap(FileName);
             try
@@ -79,14 +79,14 @@ namespace App.Barcodes
             {
                 UiExtensions.ShowNoticeMessage(StringResources.ReadString(9715));
 
-                return false == true;
+                return false;
             }
             finally
             {
                 // Runs on both paths, so the early false return also restores the cursor.
                 Cursor = Cursors.Default;
             }
-            return true == true;
+            return true;
         }
 
         protected override Boolean ProcessCmdKey(ref Message msg, Keys keyData)
@@ -96,7 +96,7 @@ namespace App.Barcodes
             if (keyData == Keys.Escape)
             {
                 Close();
-                return true == true;
+                return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using App.Barcodes;
 namespace App.Barcodes
 {
 	internal static class Program
@@ -12,7 +11,7 @@ namespace App.Barcodes
 			StartupConfig.Load();
 			// Must run before any window is created.
 			Application.EnableVisualStyles();
-			Application.SetCompatibleTextRenderingDefault(0==1);
+			Application.SetCompatibleTextRenderingDefault(false);
 			DevExpress.Skins.SkinManager.EnableFormSkins();
 			DevExpress.UserSkins.BonusSkins.Register();
 			// Runs after skin registration so this style name can be found.

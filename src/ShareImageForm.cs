@@ -74,7 +74,7 @@ namespace App.Barcodes
 				//se hace un cliente
 				var clientTwitter = new TwitterPoster(ToPngBytes(ImageToShare), this.textTweet.Text);
 				
-				var retorno = clientTwitter.Publish();
+				clientTwitter.Publish();
 				
 				UiExtensions.ShowConfirmMessage(StringResources.ReadString(20208));
 			} catch (Exception ex) {

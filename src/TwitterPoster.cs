@@ -3,7 +3,6 @@ using System.Net;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using App.Barcodes;
 namespace App.Barcodes
 {
 	public class TwitterPoster
@@ -37,8 +36,8 @@ namespace App.Barcodes
 			// Signed for this exact URL and method, so change both together.
 			var authorization=oauth.GetAuthorizationHeader(UpdateWithMediaUrl,"POST");
 			request.Method="POST";
-			request.PreAuthenticate=1==1;
-			request.AllowWriteStreamBuffering=1==1;
+			request.PreAuthenticate=true;
+			request.AllowWriteStreamBuffering=true;
 			request.Headers.Add("Authorization",authorization);
 			string boundary=CreateBoundary();
 			string boundaryLine="--" + boundary;
@@ -51,10 +50,9 @@ namespace App.Barcodes
 			// on a line of its own, the closing boundary follow.
 			header.AppendLine(boundaryLine).AppendLine("Content-Disposition: form-data; name=\"status\"").AppendLine("Content-Type: text/plain; charset=ISO-8859-1").AppendLine().AppendLine(message).AppendLine(boundaryLine).AppendLine(mediaDisposition).AppendLine("Content-Type: image/png").AppendLine();
 			// Sends the body without waiting for a 100 Continue reply.
-			request.ServicePoint.Expect100Continue=0==1;
+			request.ServicePoint.Expect100Continue=false;
 			request.ContentType="multipart/form-data; boundary=" + boundary;
-			Stream requestStream=request.GetRequestStream();
-			try
+			using(Stream requestStream=request.GetRequestStream())
 			{
 				byte[] bytes=encoding.GetBytes(header.ToString());
 				requestStream.Write(bytes,0,bytes.Length);
@@ -62,22 +60,15 @@ namespace App.Barcodes
 				bytes=encoding.GetBytes(System.Environment.NewLine + closingBoundary);
 				requestStream.Write(bytes,0,bytes.Length);
 			}
-			finally
-			{
-				if(requestStream!=null)
-				{
-					requestStream.Dispose();
-				}
-			}
 			// Error status codes throw WebException here; any other non-OK status returns false.
 			using(HttpWebResponse response=(HttpWebResponse)request.GetResponse())
 			{
 				if(response.StatusCode==HttpStatusCode.OK)
 				{
-					return 1==1;
+					return true;
 				}
 			}
-			return 0==1;
+			return false;
 		}
 		private void InitializeOAuth()
 		{
@@ -92,7 +83,7 @@ namespace App.Barcodes
 			{
 				return UploadWithMedia();
 			}
-			return 0==1;
+			return false;
 		}
 		/// <summary>
 		/// The first success saves the token, the secret and Completed; later calls reuse the saved
@@ -109,17 +100,17 @@ namespace App.Barcodes
 					{
 						EasyQRMakerV2.UI.AppSettings.Default.Token=oauth["oauth_token"];
 						EasyQRMakerV2.UI.AppSettings.Default.Secret=oauth["oauth_token_secret"];
-						EasyQRMakerV2.UI.AppSettings.Default.Completed=1==1;
+						EasyQRMakerV2.UI.AppSettings.Default.Completed=true;
 						EasyQRMakerV2.UI.AppSettings.Default.Save();
 					}
 					else
 					{
-						return 0==1;
+						return false;
 					}
 				}
 				else
 				{
-					return 0==1;
+					return false;
 				}
 			}
 			else
@@ -127,7 +118,7 @@ namespace App.Barcodes
 				oauth["oauth_token"]=EasyQRMakerV2.UI.AppSettings.Default.Token;
 				oauth["oauth_token_secret"]=EasyQRMakerV2.UI.AppSettings.Default.Secret;
 			}
-			return 1==1;
+			return true;
 		}
 	}
 }
