@@ -14,7 +14,7 @@ namespace App.Barcodes
 
         private Label label1;
 
-        private TextEdit BannerText;
+        private TextEdit linkTextEdit;
 
         private CheckEdit shortenUrlCheckEdit;
         private ImageButton webSite;
@@ -37,27 +37,23 @@ namespace App.Barcodes
             this.buttons.Add(this.facebook);
             this.buttons.Add(this.twitter);
             this.buttons.Add(this.youtube);
-            ImageButton free = this.webSite;
-            free.OnButtonClick += delegate(object obj, EventArgs args)
+            this.webSite.OnButtonClick += delegate(object obj, EventArgs args)
             {
                 SelectButton("Add your website url", this.webSite, ShareMode.Link);
             };
 
-            free = this.facebook;
-            free.OnButtonClick += delegate(object obj, EventArgs args)
+            this.facebook.OnButtonClick += delegate(object obj, EventArgs args)
             {
                 SelectButton("Add your face book profile url", this.facebook, ShareMode.Message);
             };
 
 
-            free = this.twitter;
-            free.OnButtonClick += delegate(object obj, EventArgs args)
+            this.twitter.OnButtonClick += delegate(object obj, EventArgs args)
             {
                 SelectButton("Add your twitter profile url", this.twitter, ShareMode.Tweet);
             };
 
-            free = this.youtube;
-            free.OnButtonClick += delegate(object obj, EventArgs args)
+            this.youtube.OnButtonClick += delegate(object obj, EventArgs args)
             {
                 SelectButton("Add your youtube channel url", this.youtube, ShareMode.Post);
             };
@@ -79,7 +75,7 @@ namespace App.Barcodes
 
         public void ClearInputs()
         {
-            this.BannerText.Text = string.Empty;
+            this.linkTextEdit.Text = string.Empty;
             // Reset turns shortening on, whatever it was before.
             this.shortenUrlCheckEdit.Checked = true;
             this.SelectButton("Add your website url", this.webSite, ShareMode.Link);
@@ -88,47 +84,44 @@ namespace App.Barcodes
 
         public string GetText()
         {
-            string a = "";
+            string link = "";
             switch (this.selectedMode)
             {
                 case ShareMode.Link:
-                    a = !this.BannerText.Text.ToLower().StartsWith("http://") ? string.Format("http://{0}", this.BannerText.Text) : this.BannerText.Text;
+                    link = !this.linkTextEdit.Text.ToLower().StartsWith("http://") ? string.Format("http://{0}", this.linkTextEdit.Text) : this.linkTextEdit.Text;
                     break;
                 case ShareMode.Message:
                     // The typed text is inserted as-is, with no escaping or trimming.
-                    a = string.Format("http://www.facebook.com/profile.php?id={0}", this.BannerText.Text);
+                    link = string.Format("http://www.facebook.com/profile.php?id={0}", this.linkTextEdit.Text);
                     break;
                 case ShareMode.Post:
-                    a = string.Format("http://www.youtube.com/user/{0}", this.BannerText.Text);
+                    link = string.Format("http://www.youtube.com/user/{0}", this.linkTextEdit.Text);
                     break;
                 case ShareMode.Tweet:
-                    a = string.Format("http://twitter.com/#!/{0}", this.BannerText.Text);
+                    link = string.Format("http://twitter.com/#!/{0}", this.linkTextEdit.Text);
                     break;
             }
             if (this.shortenUrlCheckEdit.Checked)
             {
-                if (this.shortenUrlCheckEdit.Checked)
+                try
                 {
-                    try
-                    {
-                        // If shortening throws, a notice is shown and the unshortened link built
-                        // above is returned instead, so the caller always gets a string.
-                        a = UrlShortenerClient.Shorten(a).ShortUrl;
-                    }
-                    catch (Exception)
-                    {
-                        UiExtensions.ShowNoticeMessage("Error Occured");
-                    }
+                    // If shortening throws, a notice is shown and the unshortened link built
+                    // above is returned instead, so the caller always gets a string.
+                    link = UrlShortenerClient.Shorten(link).ShortUrl;
+                }
+                catch (Exception)
+                {
+                    UiExtensions.ShowNoticeMessage("Error Occured");
                 }
             }
-            return a;
+            return link;
         }
 
 
         public bool IsInputValid()
         {
             // Only an empty box fails; a box holding only spaces passes.
-            if (string.IsNullOrEmpty(this.BannerText.Text))
+            if (string.IsNullOrEmpty(this.linkTextEdit.Text))
             {
                 UiExtensions.ShowNoticeMessage("Input box cannot be left empty.");
                 return false;
@@ -158,13 +151,13 @@ namespace App.Barcodes
         private void InitializeComponent()
         {
             this.label1 = new Label();
-            this.BannerText = new TextEdit();
+            this.linkTextEdit = new TextEdit();
             this.shortenUrlCheckEdit = new CheckEdit();
             this.youtube = new ImageButton();
             this.twitter = new ImageButton();
             this.facebook = new ImageButton();
             this.webSite = new ImageButton();
-            ((ISupportInitialize) this.BannerText.Properties).BeginInit();
+            ((ISupportInitialize) this.linkTextEdit.Properties).BeginInit();
             ((ISupportInitialize) this.shortenUrlCheckEdit.Properties).BeginInit();
 
             this.SuspendLayout();
@@ -175,10 +168,10 @@ namespace App.Barcodes
             this.label1.TabIndex = 6;
             this.label1.Text = "Add your website url";
 
-            this.BannerText.Location = new Point(21, 27);
-            this.BannerText.Name = "BannerText";
-            this.BannerText.Size = new Size(332, 20);
-            this.BannerText.TabIndex = 7;
+            this.linkTextEdit.Location = new Point(21, 27);
+            this.linkTextEdit.Name = "BannerText";
+            this.linkTextEdit.Size = new Size(332, 20);
+            this.linkTextEdit.TabIndex = 7;
 
             this.shortenUrlCheckEdit.Location = new Point(21, 56);
             this.shortenUrlCheckEdit.Name = "shortenUrlCheckEdit";
@@ -248,13 +241,13 @@ namespace App.Barcodes
             this.Controls.Add(this.facebook);
             this.Controls.Add(this.webSite);
             this.Controls.Add(this.shortenUrlCheckEdit);
-            this.Controls.Add(this.BannerText);
+            this.Controls.Add(this.linkTextEdit);
             this.Controls.Add(this.label1);
 
 
             this.Name = "WebUrl";
             this.Size = new Size(374, 419);
-            ((ISupportInitialize) this.BannerText.Properties).EndInit();
+            ((ISupportInitialize) this.linkTextEdit.Properties).EndInit();
             ((ISupportInitialize) this.shortenUrlCheckEdit.Properties).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -85,15 +85,15 @@ namespace Tests
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:8799");
             var panel = new ShareLinkPanel();
             panel.ClearInputs();
-            Ui.Field<TextEdit>(panel, "BannerText").Text = "example.org/page";
+            Ui.Field<TextEdit>(panel, "linkTextEdit").Text = "example.org/page";
             string first = panel.GetText();
             Assert.StartsWith("http://sl.example/", first);
             Assert.Equal(first, panel.GetText());
-            Ui.Field<TextEdit>(panel, "BannerText").Text = "example.org/a?b=1&c=2";
+            Ui.Field<TextEdit>(panel, "linkTextEdit").Text = "example.org/a?b=1&c=2";
             string withQuery = panel.GetText();
-            Ui.Field<TextEdit>(panel, "BannerText").Text = "example.org/a?b=1&c=3";
+            Ui.Field<TextEdit>(panel, "linkTextEdit").Text = "example.org/a?b=1&c=3";
             Assert.NotEqual(withQuery, panel.GetText());
-            Ui.Field<TextEdit>(panel, "BannerText").Text = "example.org/page";
+            Ui.Field<TextEdit>(panel, "linkTextEdit").Text = "example.org/page";
             Ui.Field<ImageButton>(panel, "twitter").OnButtonClick(null, EventArgs.Empty);
             Assert.NotEqual(first, panel.GetText());
 
@@ -106,7 +106,7 @@ namespace Tests
             // Unshortened, an address typed with its scheme is kept as typed.
             panel.ClearInputs();
             Ui.Field<CheckEdit>(panel, "shortenUrlCheckEdit").Checked = false;
-            Ui.Field<TextEdit>(panel, "BannerText").Text = "http://Example.org/Page";
+            Ui.Field<TextEdit>(panel, "linkTextEdit").Text = "http://Example.org/Page";
             Assert.Equal("http://Example.org/Page", panel.GetText());
         }
 
