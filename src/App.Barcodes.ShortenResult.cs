@@ -5,19 +5,19 @@ namespace App.Barcodes
     /// </summary>
     public class ShortenResult
     {
-        private string baseUrl;
-        private string id;
+        private string userHash;
+        private string shortUrl;
 
         public string UserHash
         {
-            get { return baseUrl; }
-            set { baseUrl = value; }
+            get { return userHash; }
+            set { userHash = value; }
         }
 
         public string ShortUrl
         {
-            get { return id; }
-            set { id = value; }
+            get { return shortUrl; }
+            set { shortUrl = value; }
         }
     }
 }

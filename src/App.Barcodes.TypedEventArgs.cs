@@ -7,12 +7,12 @@ namespace App.Barcodes
     /// </summary>
     public class TypedEventArgs : EventArgs
     {
-        private ContentKey urlShortenerType;
+        private ContentKey type;
 
         public ContentKey Type
         {
-            get { return urlShortenerType; }
-            set { urlShortenerType = value; }
+            get { return type; }
+            set { type = value; }
         }
     }
 }

@@ -10,7 +10,7 @@ namespace App.Barcodes
         const string ApiKey = "YOUR_API_KEY";
         const string Login = "YOUR_LOGIN";
 
-        private UrlShortenerClient querier;
+        private UrlShortenerClient instance;
         /// <summary>
         /// Creates the client on first read and keeps it in this object's field.
         /// </summary>
@@ -18,12 +18,12 @@ namespace App.Barcodes
         {
             get
             {
-                if (querier == null)
+                if (instance == null)
                 {
-                    querier = new UrlShortenerClient();
+                    instance = new UrlShortenerClient();
                 }
 
-                return querier;
+                return instance;
             }
         }
 
@@ -31,9 +31,9 @@ namespace App.Barcodes
         {
 
             // The long URL and two resource strings fill the format to build the request address.
-            string escapedLongUrl = String.Format(StringResources.ReadString(2787), Uri.EscapeDataString(longUrl), StringResources.ReadString(2955), StringResources.ReadString(2980));
-            XDocument doc = XDocument.Load(escapedLongUrl);
-            IEnumerable<ShortenResult> user = doc.Descendants(StringResources.ReadString(3049)).Select(element => new ShortenResult
+            string requestUrl = String.Format(StringResources.ReadString(2787), Uri.EscapeDataString(longUrl), StringResources.ReadString(2955), StringResources.ReadString(2980));
+            XDocument doc = XDocument.Load(requestUrl);
+            IEnumerable<ShortenResult> results = doc.Descendants(StringResources.ReadString(3049)).Select(element => new ShortenResult
                                 {
                                     UserHash = element.Element(StringResources.ReadString(3070)).Value,
                                     ShortUrl = element.Element(StringResources.ReadString(3087)).Value,
@@ -41,7 +41,7 @@ namespace App.Barcodes
 
             // Single throws unless exactly one result element was found; a missing child element
             // throws on Value.
-            return user.Single();
+            return results.Single();
         }
     }
 }

@@ -20,21 +20,11 @@ namespace App.Barcodes
         private StateColorLabel fourthLabel;
         private StateColorLabel secondLabel;
         private ContentKey selectedType;
-        /// <summary>
-        /// Static, so one delegate is built lazily and shared by all instances.
-        /// </summary>
-        private static Action<StateColorLabel> deactivateAction;
 
         public TypeSelector()
         {
             this.InitializeComponent();
-            List<StateColorLabel> list1 = new List<StateColorLabel>();
-            list1.Add(this.firstLabel);
-            list1.Add(this.secondLabel);
-            list1.Add(this.secondLabel);
-            list1.Add(this.thirdLabel);
-            list1.Add(this.fourthLabel);
-            this.labels = list1;
+            this.labels = new List<StateColorLabel> { this.firstLabel, this.secondLabel, this.thirdLabel, this.fourthLabel };
             // selectedType is not set here and holds the enum's zero value until a click or an
             // assignment.
             this.Activate(this.firstLabel);
@@ -62,12 +52,7 @@ namespace App.Barcodes
 
         private void DeactivateAll()
         {
-            List<StateColorLabel> list = this.labels;
-            if (deactivateAction == null)
-            {
-                deactivateAction = new Action<StateColorLabel>(Deactivate);
-            }
-            list.ForEach(deactivateAction);
+            this.labels.ForEach(Deactivate);
         }
 
         private void InitializeComponent()
