@@ -129,14 +129,14 @@ namespace App.Barcodes
         {
             // SelectedPage must be set first because UpdateButtonStates switches on it and
             // RaisePageChanged sends it.
-            SelectedPage = ContentKey.Text_Edit;
+            SelectedPage = ContentKey.Text;
             UpdateButtonStates();
             RaisePageChanged();
         }
 
         private void Contact_Book_OnButtonClick(object sender, EventArgs e)
         {
-            SelectedPage = ContentKey.Contact_Book;
+            SelectedPage = ContentKey.Contact;
             UpdateButtonStates();
             RaisePageChanged();
         }
@@ -144,7 +144,7 @@ namespace App.Barcodes
 
         private void CNN_OnButtonClick(object sender, EventArgs e)
         {
-            SelectedPage = ContentKey.CNN_Health;
+            SelectedPage = ContentKey.Event;
             UpdateButtonStates();
             RaisePageChanged();
 
@@ -152,21 +152,21 @@ namespace App.Barcodes
 
         private void Map_and_Location_OnButtonClick(object sender, EventArgs e)
         {
-            SelectedPage = ContentKey.Map_and_Location;
+            SelectedPage = ContentKey.Location;
             UpdateButtonStates();
             RaisePageChanged();
         }
 
         private void Contact_OnButtonClick(object sender, EventArgs e)
         {
-            SelectedPage = ContentKey.Contact;
+            SelectedPage = ContentKey.Phone;
             UpdateButtonStates();
             RaisePageChanged();
         }
 
         private void SMS_OnButtonClick(object sender, EventArgs e)
         {
-            SelectedPage = ContentKey.SMS;
+            SelectedPage = ContentKey.Sms;
             UpdateButtonStates();
             RaisePageChanged();
         }
@@ -174,7 +174,7 @@ namespace App.Barcodes
         private void mailIcon_OnButtonClick(object sender, EventArgs e)
         {
 
-            SelectedPage = ContentKey.GMail;
+            SelectedPage = ContentKey.Email;
 
             UpdateButtonStates();
             RaisePageChanged();
@@ -191,7 +191,7 @@ namespace App.Barcodes
 
         private void bookmark_OnButtonClick(object sender, EventArgs e)
         {
-            SelectedPage = ContentKey.Bookmark_Up;
+            SelectedPage = ContentKey.Url;
 
             UpdateButtonStates();
             RaisePageChanged();
@@ -215,36 +215,36 @@ namespace App.Barcodes
             // A value with no case here leaves every button in the cleared state.
             switch (SelectedPage)
             {
-                case ContentKey.Bookmark_Up:
+                case ContentKey.Url:
 
                     bookmarkButton.IsHovered = ConfigValues.GetInt(2152) != 0;
                     break;
 
-                case ContentKey.Contact_Book:
+                case ContentKey.Contact:
                     contactBookButton.IsHovered = ConfigValues.GetInt(2156) != 0;
                     break;
 
-                case ContentKey.GMail:
+                case ContentKey.Email:
                     mailButton.IsHovered = ConfigValues.GetInt(2160) != 0;
                     break;
 
-                case ContentKey.CNN_Health:
+                case ContentKey.Event:
                     newsButton.IsHovered = ConfigValues.GetInt(2164) != 0;
                     break;
 
-                case ContentKey.Map_and_Location:
+                case ContentKey.Location:
                     mapButton.IsHovered = ConfigValues.GetInt(2168) != 0;
                     break;
 
-                case ContentKey.Contact:
+                case ContentKey.Phone:
                     contactButton.IsHovered = ConfigValues.GetInt(2172) != 0;
                     break;
 
-                case ContentKey.SMS:
+                case ContentKey.Sms:
                     smsButton.IsHovered = ConfigValues.GetInt(2176) != 0;
                     break;
 
-                case ContentKey.Text_Edit:
+                case ContentKey.Text:
 
                     textEditButton.IsHovered = ConfigValues.GetInt(2180) != 0;
                     break;
@@ -442,43 +442,43 @@ namespace App.Barcodes
         private void Text_Edit_Selected(object sender, EventArgs e)
         {
             // This is set before SelectButton, whose RaisePageChanged reports SelectedPage.
-            SelectedPage = ContentKey.Text_Edit;
+            SelectedPage = ContentKey.Text;
             SelectButton(textEditButton);
         }
 
         private void Contact_Book_Selected(object sender, EventArgs e)
         {
-            SelectedPage = ContentKey.Contact_Book;
+            SelectedPage = ContentKey.Contact;
             SelectButton(contactBookButton);
         }
 
         private void CNN_Selected(object sender, EventArgs e)
         {
-            SelectedPage = ContentKey.CNN_Health;
+            SelectedPage = ContentKey.Event;
             SelectButton(newsButton);
         }
 
         private void Map_and_Location_Selected(object sender, EventArgs e)
         {
-            SelectedPage = ContentKey.Map_and_Location;
+            SelectedPage = ContentKey.Location;
             SelectButton(mapButton);
         }
 
         private void Contact_Selected(object sender, EventArgs e)
         {
-            SelectedPage = ContentKey.Contact;
+            SelectedPage = ContentKey.Phone;
             SelectButton(contactButton);
         }
 
         private void SMS_Selected(object sender, EventArgs e)
         {
-            SelectedPage = ContentKey.SMS;
+            SelectedPage = ContentKey.Sms;
             SelectButton(smsButton);
         }
 
         private void mailIcon_Selected(object sender, EventArgs e)
         {
-            SelectedPage = ContentKey.GMail;
+            SelectedPage = ContentKey.Email;
             SelectButton(mailButton);
         }
 
@@ -490,7 +490,7 @@ namespace App.Barcodes
 
         private void bookmark_Selected(object sender, EventArgs e)
         {
-            SelectedPage = ContentKey.Bookmark_Up;
+            SelectedPage = ContentKey.Url;
             SelectButton(bookmarkButton);
         }
     }

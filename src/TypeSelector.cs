@@ -179,19 +179,19 @@ namespace App.Barcodes
             // A kind matching none of the four cases leaves every label in its deactivated state.
             switch (this.SelectedType)
             {
-                case ContentKey.First:
+                case ContentKey.QrCode:
                     this.firstLabel.Active = ConfigValues.GetInt(0x1e8) != 0;
                     break;
 
-                case ContentKey.Second:
+                case ContentKey.Barcodes:
                     this.secondLabel.Active = ConfigValues.GetInt(0x1ec) != 0;
                     break;
 
-                case ContentKey.Third:
+                case ContentKey.DataMatrix:
                     this.thirdLabel.Active = ConfigValues.GetInt(0x1f0) != 0;
                     break;
 
-                case ContentKey.Fourth:
+                case ContentKey.Link:
                     this.fourthLabel.Active = ConfigValues.GetInt(500) != 0;
                     break;
             }

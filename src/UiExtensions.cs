@@ -16,43 +16,43 @@ namespace App.Barcodes
             ContentKey key = kind;
             switch (key)
             {
-                case ContentKey.BarcodeInput:
+                case ContentKey.Contact:
                     control = new BarcodeInputControl();
                     break;
-                case ContentKey.BarcodeForm:
+                case ContentKey.Email:
                     control = new BarcodeFormPanel();
                     break;
-                case ContentKey.BarcodeEntry:
+                case ContentKey.Sms:
                     control = new BarcodeEntryPanel();
                     break;
-                case ContentKey.BarcodeInput2:
+                case ContentKey.Wifi:
                     control = new BarcodeInputControl2();
                     break;
-                case ContentKey.SingleEntry:
+                case ContentKey.Url:
                     control = new SingleEntryControl();
                     break;
-                case ContentKey.DualEntry:
+                case ContentKey.Event:
                     control = new DualEntryControl();
                     break;
-                case ContentKey.MemoEntry:
+                case ContentKey.Text:
                     control = new MemoEntryControl();
                     break;
-                case ContentKey.ShareLink:
+                case ContentKey.Link:
                     control = new ShareLinkPanel();
                     break;
-                case ContentKey.BarcodeInputPanel:
+                case ContentKey.Location:
                     control = new BarcodeInputPanel();
                     break;
-                case ContentKey.MemoEntry2:
+                case ContentKey.QrCode:
                     control = new MemoEntryControl();
                     break;
-                case ContentKey.BarcodeFormat:
+                case ContentKey.Barcodes:
                     control = new BarcodeFormatPanel();
                     break;
-                case ContentKey.BarcodeText:
+                case ContentKey.Phone:
                     control = new BarcodeTextPanel();
                     break;
-                case ContentKey.MemoInput:
+                case ContentKey.DataMatrix:
                     control = new MemoInputPanel();
                     break;
             }

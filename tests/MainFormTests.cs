@@ -12,7 +12,7 @@ namespace Tests
 
         public MainFormTests()
         {
-            Ui.Call(form, "selectPage", ContentKey.Text_Edit);
+            Ui.Call(form, "selectPage", ContentKey.Text);
         }
 
         private Control Page { get { return Ui.Field<Panel>(form, "contentPanel").Controls[0]; } }
@@ -48,7 +48,7 @@ namespace Tests
             Ui.Field<ImageButton>(tabs, "contactButton").OnButtonClick(null, EventArgs.Empty);
             Assert.IsType<BarcodeTextPanel>(Page);
             Assert.IsType<BarcodeSettingsPanel>(Options);
-            Assert.Equal(ContentKey.Contact, tabs.SelectedPage);
+            Assert.Equal(ContentKey.Phone, tabs.SelectedPage);
 
             // An unregistered copy generates only the text page.
             var messages = Ui.Modals(() => Ui.Field<SimpleButton>(form, "generateButton").PerformClick());
@@ -68,7 +68,7 @@ namespace Tests
             Ui.Call(form, "ProcessCmdKey", new Message(), Keys.Control | Keys.D1);
             Assert.IsType<MemoEntryControl>(Page);
             Assert.True(Ui.Field<StateColorLabel>(type, "firstLabel").Active);
-            Assert.Equal(ContentKey.Text_Edit, tabs.SelectedPage);
+            Assert.Equal(ContentKey.Text, tabs.SelectedPage);
         }
     }
 }

@@ -47,8 +47,8 @@ namespace Tests
 
         public static IEnumerable<object[]> EveryPage()
         {
-            foreach (ContentKey key in new[] { ContentKey.Text_Edit, ContentKey.Contact_Book, ContentKey.CNN_Health, ContentKey.Map_and_Location, ContentKey.Contact,
-                ContentKey.SMS, ContentKey.GMail, ContentKey.Wifi, ContentKey.Bookmark_Up, ContentKey.Second, ContentKey.Third, ContentKey.Fourth })
+            foreach (ContentKey key in new[] { ContentKey.Text, ContentKey.Contact, ContentKey.Event, ContentKey.Location, ContentKey.Phone,
+                ContentKey.Sms, ContentKey.Email, ContentKey.Wifi, ContentKey.Url, ContentKey.Barcodes, ContentKey.DataMatrix, ContentKey.Link })
                 yield return new object[] { key };
         }
 
@@ -58,7 +58,7 @@ namespace Tests
         public void EveryPageGeneratesACodeOfItsOwnText(ContentKey key)
         {
             var form = Ui.Form;
-            Ui.Call(form, key >= ContentKey.Second ? "selectType" : "selectPage", key);
+            Ui.Call(form, key >= ContentKey.Barcodes ? "selectType" : "selectPage", key);
             var input = (IBarcodeInput)Ui.Field<Panel>(form, "contentPanel").Controls[0];
             var settings = (IBarcodeSettings)Ui.Field<Panel>(form, "optionsPanel").Controls[0];
             Fill((Control)input, "51.5", "-0.12");
@@ -68,7 +68,7 @@ namespace Tests
             encoder.ImageFormat = ImageFormat.Png;
             Result result = Ui.Decode(encoder.Encode(input.GetBarcodeFormat(), input.GetText()));
             Assert.Equal(input.GetText(), result.Text);
-            Assert.Equal(key == ContentKey.Third ? BarcodeFormat.DATA_MATRIX : BarcodeFormat.QR_CODE, result.BarcodeFormat);
+            Assert.Equal(key == ContentKey.DataMatrix ? BarcodeFormat.DATA_MATRIX : BarcodeFormat.QR_CODE, result.BarcodeFormat);
         }
 
         [Fact]
