@@ -25,9 +25,9 @@ namespace App.Barcodes
 
         private ImageButton textEditButton;
         private ImageButton contactBookButton;
-        private ImageButton newsButton;
+        private ImageButton eventButton;
         private ImageButton mapButton;
-        private ImageButton contactButton;
+        private ImageButton phoneButton;
         private ImageButton smsButton;
         private ImageButton mailButton;
         private ImageButton wifiButton;
@@ -62,8 +62,8 @@ namespace App.Barcodes
             // null.
             textEditButton.DisplayedImage = ImageResources.Text_Edit4;
             contactBookButton.DisplayedImage = ImageResources.Contact_Book4;
-            newsButton.DisplayedImage = ImageResources.Care2_News4;
-            contactButton.DisplayedImage = ImageResources.Contact4;
+            eventButton.DisplayedImage = ImageResources.Care2_News4;
+            phoneButton.DisplayedImage = ImageResources.Contact4;
             smsButton.DisplayedImage = ImageResources.SMS4;
             mapButton.DisplayedImage = ImageResources.Map_and_Location4;
             mailButton.DisplayedImage = ImageResources.GMail4;
@@ -78,8 +78,8 @@ namespace App.Barcodes
                                                 {
                                                     textEditButton,
                                                     contactBookButton,
-                                                    newsButton,
-                                                    contactButton,
+                                                    eventButton,
+                                                    phoneButton,
                                                     smsButton,
                                                     mapButton,
                                                     mailButton,
@@ -91,9 +91,9 @@ namespace App.Barcodes
             // InitializeComponent. Both paths set SelectedPage before refreshing the highlight.
             textEditButton.OnButtonClick = Text_Edit_Selected;
             contactBookButton.OnButtonClick = Contact_Book_Selected;
-            newsButton.OnButtonClick = CNN_Selected;
+            eventButton.OnButtonClick = Event_Selected;
             mapButton.OnButtonClick = Map_and_Location_Selected;
-            contactButton.OnButtonClick = Contact_Selected;
+            phoneButton.OnButtonClick = Phone_Selected;
             smsButton.OnButtonClick = SMS_Selected;
             mailButton.OnButtonClick = mailIcon_Selected;
             wifiButton.OnButtonClick = wifiIcon_Selected;
@@ -142,7 +142,7 @@ namespace App.Barcodes
         }
 
 
-        private void CNN_OnButtonClick(object sender, EventArgs e)
+        private void Event_OnButtonClick(object sender, EventArgs e)
         {
             SelectedPage = ContentKey.Event;
             UpdateButtonStates();
@@ -157,7 +157,7 @@ namespace App.Barcodes
             RaisePageChanged();
         }
 
-        private void Contact_OnButtonClick(object sender, EventArgs e)
+        private void Phone_OnButtonClick(object sender, EventArgs e)
         {
             SelectedPage = ContentKey.Phone;
             UpdateButtonStates();
@@ -229,7 +229,7 @@ namespace App.Barcodes
                     break;
 
                 case ContentKey.Event:
-                    newsButton.IsHovered = ConfigValues.GetInt(2164) != 0;
+                    eventButton.IsHovered = ConfigValues.GetInt(2164) != 0;
                     break;
 
                 case ContentKey.Location:
@@ -237,7 +237,7 @@ namespace App.Barcodes
                     break;
 
                 case ContentKey.Phone:
-                    contactButton.IsHovered = ConfigValues.GetInt(2172) != 0;
+                    phoneButton.IsHovered = ConfigValues.GetInt(2172) != 0;
                     break;
 
                 case ContentKey.Sms:
@@ -278,9 +278,9 @@ namespace App.Barcodes
             wifiButton = new ImageButton();
             mailButton = new ImageButton();
             smsButton = new ImageButton();
-            contactButton = new ImageButton();
+            phoneButton = new ImageButton();
             mapButton = new ImageButton();
-            newsButton = new ImageButton();
+            eventButton = new ImageButton();
             contactBookButton = new ImageButton();
             textEditButton = new ImageButton();
             SuspendLayout();
@@ -375,35 +375,35 @@ namespace App.Barcodes
             mapButton.ToolTip = StringResources.ReadString(2460);
             mapButton.Click += Map_and_Location_OnButtonClick;
             // 
-            // newsButton
+            // eventButton
             // 
-            newsButton.BackColor = System.Drawing.Color.White;
-            newsButton.DisplayedImage = null;
-            newsButton.HoverImage = ImageResources.Care2_News3;
-            newsButton.IsHovered = ConfigValues.GetInt(2332) != 0;
-            newsButton.Location = new System.Drawing.Point(ConfigValues.GetInt(2336), ConfigValues.GetInt(2340));
-            newsButton.Name = StringResources.ReadString(2477);
-            newsButton.NormalImage = ImageResources.Care2_News4;
-            newsButton.OnButtonClick = null;
-            newsButton.Size = new System.Drawing.Size(ConfigValues.GetInt(2344), ConfigValues.GetInt(2348));
-            newsButton.TabIndex = ConfigValues.GetInt(2352);
-            newsButton.ToolTip = StringResources.ReadString(2494);
-            newsButton.Click += CNN_OnButtonClick;
+            eventButton.BackColor = System.Drawing.Color.White;
+            eventButton.DisplayedImage = null;
+            eventButton.HoverImage = ImageResources.Care2_News3;
+            eventButton.IsHovered = ConfigValues.GetInt(2332) != 0;
+            eventButton.Location = new System.Drawing.Point(ConfigValues.GetInt(2336), ConfigValues.GetInt(2340));
+            eventButton.Name = StringResources.ReadString(2477);
+            eventButton.NormalImage = ImageResources.Care2_News4;
+            eventButton.OnButtonClick = null;
+            eventButton.Size = new System.Drawing.Size(ConfigValues.GetInt(2344), ConfigValues.GetInt(2348));
+            eventButton.TabIndex = ConfigValues.GetInt(2352);
+            eventButton.ToolTip = StringResources.ReadString(2494);
+            eventButton.Click += Event_OnButtonClick;
             // 
-            // contactButton
+            // phoneButton
             // 
-            contactButton.BackColor = System.Drawing.Color.White;
-            contactButton.DisplayedImage = null;
-            contactButton.HoverImage = ImageResources.Contact3;
-            contactButton.IsHovered = ConfigValues.GetInt(2284) != 0;
-            contactButton.Location = new System.Drawing.Point(ConfigValues.GetInt(2288), ConfigValues.GetInt(2292));
-            contactButton.Name = StringResources.ReadString(2409);
-            contactButton.NormalImage = ImageResources.Contact4;
-            contactButton.OnButtonClick = null;
-            contactButton.Size = new System.Drawing.Size(ConfigValues.GetInt(2296), ConfigValues.GetInt(2300));
-            contactButton.TabIndex = ConfigValues.GetInt(2304);
-            contactButton.ToolTip = StringResources.ReadString(2426);
-            contactButton.Click += Contact_OnButtonClick;
+            phoneButton.BackColor = System.Drawing.Color.White;
+            phoneButton.DisplayedImage = null;
+            phoneButton.HoverImage = ImageResources.Contact3;
+            phoneButton.IsHovered = ConfigValues.GetInt(2284) != 0;
+            phoneButton.Location = new System.Drawing.Point(ConfigValues.GetInt(2288), ConfigValues.GetInt(2292));
+            phoneButton.Name = StringResources.ReadString(2409);
+            phoneButton.NormalImage = ImageResources.Contact4;
+            phoneButton.OnButtonClick = null;
+            phoneButton.Size = new System.Drawing.Size(ConfigValues.GetInt(2296), ConfigValues.GetInt(2300));
+            phoneButton.TabIndex = ConfigValues.GetInt(2304);
+            phoneButton.ToolTip = StringResources.ReadString(2426);
+            phoneButton.Click += Phone_OnButtonClick;
             // 
             // contactBookButton
             // 
@@ -429,9 +429,9 @@ namespace App.Barcodes
             Controls.Add(wifiButton);
             Controls.Add(mailButton);
             Controls.Add(smsButton);
-            Controls.Add(contactButton);
+            Controls.Add(phoneButton);
             Controls.Add(mapButton);
-            Controls.Add(newsButton);
+            Controls.Add(eventButton);
             Controls.Add(contactBookButton);
             Controls.Add(textEditButton);
             Name = StringResources.ReadString(2565);
@@ -452,10 +452,10 @@ namespace App.Barcodes
             SelectButton(contactBookButton);
         }
 
-        private void CNN_Selected(object sender, EventArgs e)
+        private void Event_Selected(object sender, EventArgs e)
         {
             SelectedPage = ContentKey.Event;
-            SelectButton(newsButton);
+            SelectButton(eventButton);
         }
 
         private void Map_and_Location_Selected(object sender, EventArgs e)
@@ -464,10 +464,10 @@ namespace App.Barcodes
             SelectButton(mapButton);
         }
 
-        private void Contact_Selected(object sender, EventArgs e)
+        private void Phone_Selected(object sender, EventArgs e)
         {
             SelectedPage = ContentKey.Phone;
-            SelectButton(contactButton);
+            SelectButton(phoneButton);
         }
 
         private void SMS_Selected(object sender, EventArgs e)

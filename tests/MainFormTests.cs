@@ -45,7 +45,7 @@ namespace Tests
         public void NavigationBarAndTypeSelectorShowTheirPageAndOptions()
         {
             var tabs = Ui.Field<NavigationBar>(form, "tabs");
-            Ui.Field<ImageButton>(tabs, "contactButton").OnButtonClick(null, EventArgs.Empty);
+            Ui.Field<ImageButton>(tabs, "phoneButton").OnButtonClick(null, EventArgs.Empty);
             Assert.IsType<BarcodeTextPanel>(Page);
             Assert.IsType<BarcodeSettingsPanel>(Options);
             Assert.Equal(ContentKey.Phone, tabs.SelectedPage);
