@@ -127,7 +127,7 @@ namespace App.Barcodes
                 case MenuAction.Help:
                     showHelpDialog();
                     break;
-                case MenuAction.Register2:
+                case MenuAction.Register:
                     showRegistration();
                     break;
                 default:

@@ -9,6 +9,6 @@ namespace App.Barcodes
         SaveImage,
         ShareImage,
         Help,
-        Register2
+        Register
     }
 }

@@ -31,7 +31,7 @@ namespace App.Barcodes
             this._btnSave.OnButtonClick += delegate { this.RaiseItemSelected(MenuAction.SaveImage); };
             this._btnTwitter.OnButtonClick += delegate { this.RaiseItemSelected(MenuAction.ShareImage); };
             this._btnHelp.OnButtonClick += delegate { this.RaiseItemSelected(MenuAction.Help); };
-            this._btnAdmin.OnButtonClick += delegate { this.RaiseItemSelected(MenuAction.Register2); };
+            this._btnAdmin.OnButtonClick += delegate { this.RaiseItemSelected(MenuAction.Register); };
             // Set last so it overrides the designer's default; ShowAccessButton and
             // HideAccessButton can change it later.
             this._btnAdmin.Visible = TempNameSource.IsAdminMode();

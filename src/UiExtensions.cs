@@ -13,8 +13,7 @@ namespace App.Barcodes
         public static Control CreateControl(this ContentKey kind)
         {
             Control control = null;
-            ContentKey key = kind;
-            switch (key)
+            switch (kind)
             {
                 case ContentKey.Contact:
                     control = new BarcodeInputControl();
@@ -26,7 +25,7 @@ namespace App.Barcodes
                     control = new BarcodeEntryPanel();
                     break;
                 case ContentKey.Wifi:
-                    control = new BarcodeInputControl2();
+                    control = new WifiEntryControl();
                     break;
                 case ContentKey.Url:
                     control = new SingleEntryControl();
@@ -66,22 +65,21 @@ namespace App.Barcodes
         /// </summary>
         public static ErrorCorrectionLevel ToErrorCorrectionLevel(this string value)
         {
-            string level = value;
-            if (level != null)
+            if (value != null)
             {
-                if (level == StringResources.ReadString(2623))
+                if (value == StringResources.ReadString(2623))
                 {
                     return ErrorCorrectionLevel.L;
                 }
-                if (level == StringResources.ReadString(2669))
+                if (value == StringResources.ReadString(2669))
                 {
                     return ErrorCorrectionLevel.H;
                 }
-                if (level == StringResources.ReadString(2663))
+                if (value == StringResources.ReadString(2663))
                 {
                     return ErrorCorrectionLevel.M;
                 }
-                if (level == StringResources.ReadString(2666))
+                if (value == StringResources.ReadString(2666))
                 {
                     return ErrorCorrectionLevel.Q;
                 }
@@ -93,12 +91,12 @@ namespace App.Barcodes
         {
             // The caption, buttons and icon come from resources and configuration values rather
             // than literals, so both messages share the same caption.
-            DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(message, StringResources.ReadString(5547), (MessageBoxButtons)ConfigValues.GetInt(3480), (MessageBoxIcon)ConfigValues.GetInt(3484));
+            DevExpress.XtraEditors.XtraMessageBox.Show(message, StringResources.ReadString(5547), (MessageBoxButtons)ConfigValues.GetInt(3480), (MessageBoxIcon)ConfigValues.GetInt(3484));
         }
 
         public static void ShowConfirmMessage(this string message)
         {
-            DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(message, StringResources.ReadString(5547), (MessageBoxButtons)ConfigValues.GetInt(3488), (MessageBoxIcon)ConfigValues.GetInt(3492));
+            DevExpress.XtraEditors.XtraMessageBox.Show(message, StringResources.ReadString(5547), (MessageBoxButtons)ConfigValues.GetInt(3488), (MessageBoxIcon)ConfigValues.GetInt(3492));
         }
     }
 }

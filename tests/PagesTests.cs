@@ -27,7 +27,7 @@ namespace Tests
             yield return new object[] { new BarcodeTextPanel(), new[] { "+441234" }, "TEL:+441234", "phone number" };
             yield return new object[] { new BarcodeEntryPanel(), new[] { "+441234", "Hi there" }, "SMSTO:+441234:Hi there", "phone number" };
             yield return new object[] { new BarcodeFormPanel(), new[] { "a@b.example", "Sub", "Body" }, "MATMSG:TO:a@b.example;SUB:Sub;BODY:Body;;", "e-mail address" };
-            yield return new object[] { new BarcodeInputControl2(), new[] { "home", "secret" }, "WIFI:T:WPA;S:home;P:secret;;", "network name" };
+            yield return new object[] { new WifiEntryControl(), new[] { "home", "secret" }, "WIFI:T:WPA;S:home;P:secret;;", "network name" };
         }
 
         [Theory]

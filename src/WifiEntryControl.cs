@@ -7,7 +7,7 @@ namespace App.Barcodes {
     /// Wi-Fi page: network name, password and security become a WIFI: setting; the network name
     /// is required.
     /// </summary>
-    public class BarcodeInputControl2 : System.Windows.Forms.UserControl, IBarcodeInput {
+    public class WifiEntryControl : System.Windows.Forms.UserControl, IBarcodeInput {
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Label label_name;
 		private DevExpress.XtraEditors.TextEdit edit_name;
@@ -16,7 +16,7 @@ namespace App.Barcodes {
 		private System.Windows.Forms.Label label_security;
 		private DevExpress.XtraEditors.ComboBoxEdit combo_security;
 
-		public BarcodeInputControl2() {
+		public WifiEntryControl() {
 			InitializeComponent();
 		}
 
