@@ -62,7 +62,7 @@ namespace App.Barcodes
             // follow that order.
             foreach (var kvp in formats)
             {
-                int index = formatComboBox.Properties.Items.Add(kvp.Key);
+                formatComboBox.Properties.Items.Add(kvp.Key);
             }
             // Set only after the list is filled, so the index refers to an existing item.
             formatComboBox.SelectedIndex = ConfigValues.GetInt(7080);

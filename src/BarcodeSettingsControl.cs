@@ -77,18 +77,18 @@ namespace App.Barcodes {
         /// </summary>
         public MessagingToolkit.Barcode.BarcodeEncoder CreateEncoder()
         {
-            BarcodeEncoder bc = new BarcodeEncoder();
-            bc.ForeColor = ForeColor;
-            bc.BackColor = BackColor;
+            BarcodeEncoder encoder = new BarcodeEncoder();
+            encoder.ForeColor = ForeColor;
+            encoder.BackColor = BackColor;
             // The decimal spin values are truncated toward zero, so 300.9 becomes 300.
-            bc.Height = (int)Height;
-            bc.Width = (int)Width;
+            encoder.Height = (int)Height;
+            encoder.Width = (int)Width;
             // Alignment and label options come from stored settings, not from this panel.
-            bc.Alignment = (AlignmentPositions)ConfigValues.GetInt(1380);
+            encoder.Alignment = (AlignmentPositions)ConfigValues.GetInt(1380);
             // Any nonzero stored value turns the label on.
-            bc.IncludeLabel = ConfigValues.GetInt(1384) != 0;
-            bc.LabelPosition = (LabelPositions)ConfigValues.GetInt(1388);
-            return bc;
+            encoder.IncludeLabel = ConfigValues.GetInt(1384) != 0;
+            encoder.LabelPosition = (LabelPositions)ConfigValues.GetInt(1388);
+            return encoder;
         }
         protected override void Dispose(bool disposing)
         {
