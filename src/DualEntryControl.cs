@@ -12,7 +12,7 @@ namespace App.Barcodes {
 		///     Required designer variable.
 		/// </summary>
 		private System.ComponentModel.IContainer components;
-		private System.Windows.Forms.Label label_notes;
+		private System.Windows.Forms.Label label_link;
 		private DevExpress.XtraEditors.MemoEdit memo_edit;
 		private DevExpress.XtraEditors.TextEdit edit_link;
 		private System.Windows.Forms.Label label_memo;
@@ -71,7 +71,7 @@ namespace App.Barcodes {
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.label_notes = new System.Windows.Forms.Label();
+			this.label_link = new System.Windows.Forms.Label();
 			this.memo_edit = new DevExpress.XtraEditors.MemoEdit();
 			this.edit_link = new DevExpress.XtraEditors.TextEdit();
 			this.label_memo = new System.Windows.Forms.Label();
@@ -79,14 +79,14 @@ namespace App.Barcodes {
 			((System.ComponentModel.ISupportInitialize)(this.edit_link.Properties)).BeginInit();
 			this.SuspendLayout();
 			// 
-			// label_notes
+			// label_link
 			// 
-			this.label_notes.AutoSize = true;
-			this.label_notes.Location = new System.Drawing.Point(3, 4);
-			this.label_notes.Name = "label_notes";
-			this.label_notes.Size = new System.Drawing.Size(35, 13);
-			this.label_notes.TabIndex = 7;
-			this.label_notes.Text = "Website Address:";
+			this.label_link.AutoSize = true;
+			this.label_link.Location = new System.Drawing.Point(3, 4);
+			this.label_link.Name = "label_notes";
+			this.label_link.Size = new System.Drawing.Size(35, 13);
+			this.label_link.TabIndex = 7;
+			this.label_link.Text = "Website Address:";
 			// 
 			// memo_edit
 			// 
@@ -118,7 +118,7 @@ namespace App.Barcodes {
 			this.Controls.Add(this.label_memo);
 			this.Controls.Add(this.edit_link);
 			this.Controls.Add(this.memo_edit);
-			this.Controls.Add(this.label_notes);
+			this.Controls.Add(this.label_link);
 			this.Name = "mecard_control";
 			this.Size = new System.Drawing.Size(192, 129);
 			((System.ComponentModel.ISupportInitialize)(this.memo_edit.Properties)).EndInit();
