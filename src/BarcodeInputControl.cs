@@ -51,11 +51,10 @@ namespace App.Barcodes
             result = string.Concat(result, StringResources.ReadString(12721) + emailTextEdit.Text + StringResources.ReadString(12709));
             result = string.Concat(result, StringResources.ReadString(12730) + websiteTextEdit.Text + StringResources.ReadString(12709));
             result = string.Concat(result, StringResources.ReadString(12739) + addressTextEdit.Text + StringResources.ReadString(12709));
-            string text = result;
             // Organisation, title, birthday, notes and revision share one segment, joined by one
             // separator and closed by the same terminator as the other lines, so their order here
             // fixes each value's position in that segment.
-            result = text + StringResources.ReadString(12752) + organizationTextEdit.Text + StringResources.ReadString(12761) + titleTextEdit.Text + StringResources.ReadString(12761) + birthdayTextEdit.Text + StringResources.ReadString(12761) + notesTextEdit.Text + StringResources.ReadString(12761) + revisionTextEdit.Text + StringResources.ReadString(12709);
+            result = result + StringResources.ReadString(12752) + organizationTextEdit.Text + StringResources.ReadString(12761) + titleTextEdit.Text + StringResources.ReadString(12761) + birthdayTextEdit.Text + StringResources.ReadString(12761) + notesTextEdit.Text + StringResources.ReadString(12761) + revisionTextEdit.Text + StringResources.ReadString(12709);
             return result;
         }
         public bool IsInputValid()
