@@ -37,23 +37,23 @@ namespace App.Barcodes
             {
                 return new Bitmap(image, maxWidth, maxHeight);
             }
-            // ratioX is the image aspect and ratioY the target aspect. A relatively wider image is
+            // imageRatio is the image aspect and boxRatio the target aspect. A relatively wider image is
             // pinned to maxWidth, otherwise to maxHeight.
-            double ratioX = (double)image.Width / image.Height;
-            double ratioY = (double)maxWidth / maxHeight;
-            if (ratioX >= ratioY)
+            double imageRatio = (double)image.Width / image.Height;
+            double boxRatio = (double)maxWidth / maxHeight;
+            if (imageRatio >= boxRatio)
             {
                 // Example: 800x400 into 200x200 gives 2.0 >= 1.0, scale 4, result 200x100; the
                 // height is truncated to an int.
-                double newWidth = (double)image.Width / maxWidth;
-                int newHeight = (int)(image.Height / newWidth);
+                double scale = (double)image.Width / maxWidth;
+                int newHeight = (int)(image.Height / scale);
                 return new Bitmap(image, maxWidth, newHeight);
             }
             else
             {
                 // Example: 300x600 into 200x200 gives 0.5 < 1.0, scale 3, result 100x200.
-                double newHeight = (double)image.Height / maxHeight;
-                int newWidth = (int)((double)image.Width / newHeight);
+                double scale = (double)image.Height / maxHeight;
+                int newWidth = (int)(image.Width / scale);
                 return new Bitmap(image, newWidth, maxHeight);
             }
         }
@@ -79,7 +79,7 @@ namespace App.Barcodes
             // multiplier is long side over short side, never below 1. Landscape or square images
             // take the given width: 1000x500 at width 100 gives 100x50. Portrait images take the
             // given height.
-            float multiplier = (float)longestSide / (float)shortestSide;
+            float multiplier = (float)longestSide / shortestSide;
             double newWidth = width;
             double newHeight = width / multiplier;
             if (image.Width < image.Height)
