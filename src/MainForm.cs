@@ -257,7 +257,7 @@ namespace App.Barcodes
             {
                 if (barcodeImage != null)
                 {
-                    System.Windows.Forms.SaveFileDialog f = new System.Windows.Forms.SaveFileDialog();
+                    using System.Windows.Forms.SaveFileDialog f = new System.Windows.Forms.SaveFileDialog();
                     f.Filter = ImageResources.ImagesFilter;
                     if (f.ShowDialog() == DialogResult.OK)
                     {
