@@ -163,7 +163,7 @@ namespace App.Barcodes
             SizeF textSize = drawing.MeasureString(text, font);
             width = (int)textSize.Width;
             // The width is truncated, and the height gets configured padding added.
-            height = (int)drawing.MeasureString(text, font).Height + ConfigValues.GetInt(2936);
+            height = (int)textSize.Height + ConfigValues.GetInt(2936);
             // Scales the measuring bitmap to the measured size; it is cleared to transparent
             // before drawing.
             Bitmap measuringImage = img;
